@@ -12,7 +12,7 @@ public class FileScript
 	
 	
 	
-	private string ReadFile()
+	public string ReadFile()
 	{   
 	    // Create an instance of StreamReader to read from a file.
 		StreamReader sr = new StreamReader(cFilename);
@@ -40,7 +40,7 @@ public class FileScript
 	}
 
     
-	private bool WriteFile(String PsText)
+	public bool WriteFile(String PsText)
 	{
 		bool success = true;
 		

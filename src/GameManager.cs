@@ -366,8 +366,7 @@ public class GameManager {
 	}
 	
 	public void MergeWithUpdatePlayService(){
-		int i=0, nAchLevelsCnt=0;
-		nAchLevelsCnt = LevelProgress.GetAchievementNumberForLevel(i+1);
+		int i=0;
 
 		// Walks the levels in order and stops at the first one not below the local next level.
 		// Only levels reached locally are pushed to the service.
@@ -376,11 +375,11 @@ public class GameManager {
 			if (i + 1 < mGameProgress.GetNextLevel()) {
 				// it is Achievement => Complete
 				if(i+1>=21 && i+1<=24){
-					if((i+1)/nAchLevelsCnt > nAchStepCount){
+					if(i % 4 + 1 > nAchStepCount){
 						Instance.ReportProgress(i+1);
 					}
 				}else{
-					if((((i+1)/nAchLevelsCnt)*25) > nAchStepCount){
+					if((i % 4 + 1) * 25 > nAchStepCount){
 						Instance.ReportProgress(i+1);
 					}
 				}

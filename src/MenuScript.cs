@@ -42,8 +42,6 @@ public class MenuScript : MonoBehaviour {
 	private Texture2D GooglePlayServiceLoginInactiveTexture;
 	private Texture2D GooglePlayServiceLogoutInactiveTexture;
 
-	private Texture2D ButtonBackBlackTexture;
-
 	private int selectionGridInt = 0;
 
 
@@ -54,12 +52,9 @@ public class MenuScript : MonoBehaviour {
 
 	int nCount = 1;
 
-	int nCountLevel = 1;
 	int nActiveMission = -1;
 
 	int MaxMissions = 6;
-
-	bool bLevelStart = false;
 
 	int nButtonPerLine = 3;
 	int nButtonCount = 6;
@@ -73,11 +68,6 @@ public class MenuScript : MonoBehaviour {
 	int buttonWidth;
 	int PosXOffset;
 
-	int WindowLevelYOffset;
-	int WindowLevelXOffset;
-	int WindowLevelHeight;
-	int WindowLevelWidth;
-
 	private bool[] nAchievStates;
 
 	void Start () {
@@ -85,8 +75,6 @@ public class MenuScript : MonoBehaviour {
 		// below is a multiple of this.
 		DesignRowHigh = (Screen.height) / DesignRows;
 		ActualDesignRow = 0;
-
-		bLevelStart = false;
 
 		BaseLevelTexture = (Texture2D)Resources.Load(("Textures/Missions/SpaceshipOne_Mission_Base"));
 		FogLevelTexture = (Texture2D)Resources.Load(("Textures/Missions/SpaceshipOne_Mission_Fog"));
@@ -110,8 +98,6 @@ public class MenuScript : MonoBehaviour {
 		GooglePlayServiceLogoutActiveTexture = (Texture2D)Resources.Load(("button_round_active_red"));
 		GooglePlayServiceLoginInactiveTexture = (Texture2D)Resources.Load(("button_round_inactive_green"));
 		GooglePlayServiceLogoutInactiveTexture = (Texture2D)Resources.Load(("button_round_inactive_red"));
-
-		ButtonBackBlackTexture = (Texture2D)Resources.Load(("button_back_black"));
 
 
 		// recommended for debugging:
@@ -302,10 +288,6 @@ public class MenuScript : MonoBehaviour {
 							nActiveMission = nCount;
 							GameManager.Instance.SelectedMission = nActiveMission;
 							Application.LoadLevel("Mission");
-
-								// This still runs in this call, because the scene change does not
-								// stop the rest of the handler.
-								nCountLevel = GameManager.Instance.GetLevelCountByNumber(nCount);
 						}	
 						
 					}
@@ -403,77 +385,6 @@ public class MenuScript : MonoBehaviour {
 
 	} // Gui
 
-	void LevelWindow(int windowID)
-	{
-		int buttonHeight = WindowLevelWidth / 5;
-		int daButtonWidth = buttonHeight;
-		// nCountLevel must be nonzero here, because the space below the header is divided evenly
-		// among the level buttons.
-		int DaButtonHeight = (WindowLevelHeight - 4 * buttonHeight) / nCountLevel;
-		int daButtonwidth = WindowLevelWidth - (WindowLevelWidth / 3);
-
-
-		string chTextLink = "";
-		// The skin and content color are shared by every later GUI call, so they are saved here
-		// and restored after the window is drawn.
-		int nPreSizeLabel = GUI.skin.label.fontSize;
-		int nPreSizeButton = GUI.skin.button.fontSize;
-
-		Color cPreLabelColor = GUI.contentColor;
-
-		GUI.skin.label.fontSize = GameConsts.GUISize.HeadlineTextSize_normal;
-		GUI.contentColor = Color.cyan;
-		// Each title is drawn twice, first in cyan at a small x offset and then in red at x = 0,
-		// which gives a shadowed look.
-		Rect Xlabel = new Rect (2, 0, WindowLevelWidth,  daButtonWidth);
-		GUI.Label(Xlabel,TextLanguageScript.Instance.GetText ("11"));
-
-		GUI.contentColor = Color.red;
-		Xlabel = new Rect (0, 0, WindowLevelWidth,  daButtonWidth);
-		GUI.Label(Xlabel,TextLanguageScript.Instance.GetText ("11"));
-
-		GUI.skin.label.fontSize = GameConsts.GUISize.HeadlineTextSize_large;
-		GUI.contentColor = Color.cyan;
-		Xlabel = new Rect (5, daButtonWidth/2, WindowLevelWidth,  daButtonWidth);
-		chTextLink = GameManager.Instance.GetAchievementNameByNumber(nActiveMission);
-		GUI.Label (Xlabel, chTextLink);
-
-		GUI.contentColor = Color.red;
-		Xlabel = new Rect (0, daButtonWidth/2, WindowLevelWidth,  daButtonWidth);
-		chTextLink = GameManager.Instance.GetAchievementNameByNumber(nActiveMission);
-		GUI.Label (Xlabel, chTextLink);
-
-		GUI.skin.button.fontSize = GameConsts.GUISize.ButtonTextSize_normal;
-
-		GUI.contentColor = Color.cyan;
-		for (int i = 1; i <= nCountLevel; i++)
-		{
-			GUI.Box (new Rect (WindowLevelWidth / 6, 2*daButtonWidth + (i-1) * DaButtonHeight, daButtonwidth,  DaButtonHeight), ButtonBackBlackTexture);	
-
-			// Format "#" prints the level number as plain digits for i >= 1.
-			if(GUI.Button (new Rect (WindowLevelWidth / 6, 2*daButtonWidth + (i-1) * DaButtonHeight, daButtonwidth,  DaButtonHeight), TextLanguageScript.Instance.GetText("8")+" "+i.ToString("#")))
-			{
-				SoundEffectsHelper.Instance.MakeButtonPushSound();
-				StartMission (1);
-			}	
-		}
-
-		GUI.skin.label.fontSize = nPreSizeLabel;
-		GUI.skin.button.fontSize = nPreSizeButton;
-		GUI.contentColor = cPreLabelColor;
-
-
-		Rect ConfirmX = new Rect (4*buttonHeight, WindowLevelHeight - daButtonWidth, buttonHeight,  buttonHeight);
-		if (GUI.Button (ConfirmX, ExitImage))
-		{
-			SoundEffectsHelper.Instance.MakeButtonPushSound();
-			// Clearing this flag closes the level window.
-			bLevelStart = false;
-		}
-
-	}
-
-
 	void Update () 
 	{
 		// On Android the back key arrives as Escape.
@@ -482,18 +393,5 @@ public class MenuScript : MonoBehaviour {
 			GameManager.Instance.SignOut();
 			Application.Quit();
 		}
-	}
-
-	/// <summary>
-	/// This always returns true after the scene load is requested, and the mission number passed in
-	/// is not used.
-	/// </summary>
-	bool StartMission(int PnNumber)
-	{
-		bool nAccess = true;
-
-		Application.LoadLevel ("Stage1");
-
-		return nAccess;
 	}
 }

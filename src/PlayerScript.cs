@@ -342,6 +342,7 @@ public class PlayerScript : MonoBehaviour
 		}
 		if (fire)
 		{
+			weapon.Attack(false, weapon.GetMaxShot());
 		}
 		// bFinishLevelActive makes sure FinishLevelScript is added to the parent only once, even
 		// though the level time stays at or below zero on later steps.

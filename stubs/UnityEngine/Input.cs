@@ -1,0 +1,50 @@
+// Plain stand-in of the Unity engine: Input (touches, keys, axes, buttons as the host queued them for this frame).
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public enum KeyCode
+	{
+		None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32,
+		A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
+		UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276
+	}
+
+	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+
+	public struct Touch
+	{
+		public int fingerId { get; set; }
+		public Vector2 position { get; set; }       // from the bottom left of the screen
+		public Vector2 deltaPosition { get; set; }
+		public TouchPhase phase { get; set; }
+	}
+
+	public static class Input
+	{
+		internal static Touch[] nextTouches = new Touch[0];
+		internal static HashSet<KeyCode> nextKeys = new HashSet<KeyCode>();
+		internal static HashSet<string> nextButtons = new HashSet<string>();
+		internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
+		static Touch[] frameTouches = new Touch[0];
+		static HashSet<KeyCode> keys = new HashSet<KeyCode>();
+		static HashSet<string> buttons = new HashSet<string>();
+
+		internal static void NextFrame()
+		{
+			frameTouches = nextTouches;
+			keys = nextKeys;
+			buttons = nextButtons;
+			nextTouches = new Touch[0];
+			nextKeys = new HashSet<KeyCode>();
+			nextButtons = new HashSet<string>();
+		}
+
+		public static int touchCount { get { return frameTouches.Length; } }
+		public static Touch GetTouch(int index) { return frameTouches[index]; }
+		public static Touch[] touches { get { return (Touch[])frameTouches.Clone(); } }
+		public static bool GetKeyDown(KeyCode key) { return keys.Contains(key); }
+		public static bool GetButtonDown(string buttonName) { return buttons.Contains(buttonName); }
+		public static float GetAxis(string axisName) { return axes.TryGetValue(axisName, out float value) ? value : 0f; }
+	}
+}
