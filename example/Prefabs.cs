@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 // The prefabs, registered under the Resources paths the scripts load them from, made by kind.
-static class Prefabs
+public static class Prefabs
 {
 	// Enemies by the move script that fits how the level files use them; the others fly straight with MoveScript.
 	static readonly string[] CurveEnemies = { "EnemyFastCurve", "EnemyKlingonWide", "EnemyKlingonNarrow" };

@@ -79,11 +79,11 @@ static class Program
 				}
 				Console.WriteLine("click: " + Describe(control));
 				EngineHost.QueueClick(control.Rect.center);
-				EngineHost.Step();
+				Frame();
 				break;
 			case "clickat":
 				EngineHost.QueueClick(new Vector2(Number(words[1]), Number(words[2])));
-				EngineHost.Step();
+				Frame();
 				break;
 			case "touch":
 				int frames = Count(words, 3);
@@ -108,14 +108,14 @@ static class Program
 				break;
 			case "key":
 				EngineHost.QueueKeyDown(Enum.Parse<KeyCode>(words[1]));
-				EngineHost.Step();
+				Frame();
 				break;
 			case "axis":
 				EngineHost.SetAxis(words[1], Number(words[2]));
 				break;
 			case "button":
 				EngineHost.QueueButtonDown(words[1]);
-				EngineHost.Step();
+				Frame();
 				break;
 			case "screen":
 				foreach (GuiControl c in EngineHost.Controls)
@@ -142,6 +142,16 @@ static class Program
 			default:
 				Console.WriteLine("unknown command: " + words[0]);
 				break;
+		}
+	}
+
+	// One frame takes the input, the next one shows what it did (a new scene drawn, a button's answer).
+	static void Frame()
+	{
+		EngineHost.Step();
+		if (!EngineHost.QuitRequested)
+		{
+			EngineHost.Step();
 		}
 	}
 

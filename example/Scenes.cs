@@ -3,7 +3,7 @@ using UnityEngine;
 
 // The scenes, as the Unity player would load them: the objects each scene's scripts look up, with the
 // names, tags, parents and inspector values they expect. Textures are blank placeholders named after their field.
-static class Scenes
+public static class Scenes
 {
 	public static void Register()
 	{
