@@ -207,13 +207,17 @@ public class ScreenTests
 	[Fact]
 	public void The_play_games_test_screen_answers_each_button_in_its_message_line()
 	{
-		string output = Game.Run("frames 2;click FinishLevel;screen;click NextLev;screen;click PostScore;screen;click RProgress;screen;click User;screen;click Sound;screen", null, "TestGooglePlay");
+		string folder = Game.NewFolder();
+		string output = Game.Run("frames 2;click FinishLevel;screen;click NextLev;screen;click PostScore;screen;click RProgress;screen;click User;screen;click Sound;screen;click ResSave;click NextLev;screen", folder, "TestGooglePlay");
 		Assert.Contains("Label \"Finish Level ok\"", output);
 		Assert.Contains("Label \"NextLevel: 2\" [] (0, 1344", output);
 		Assert.Contains("Label \"Score ok\"", output);
 		Assert.Contains("Label \"Mission state: 25 %\"", output);
 		Assert.Contains("Label \"LocalPlayer\"", output);
 		Assert.Contains("Label \"is on\"", output);
+		// ResSave puts the saved levels back to the start.
+		Assert.Contains("Label \"NextLevel: 1\" [] (0, 1344", output);
+		Assert.StartsWith("1:3|1,0,0:1,0,0", File.ReadAllText(Path.Combine(folder, "savedata")));
 	}
 
 	[Fact]
