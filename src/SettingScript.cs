@@ -186,7 +186,7 @@ public class SettingScript : MonoBehaviour {
 			if(GUI.Button(buttonSound, SoundOnButtonTexture))
 			{
 				GameManager.Instance.Progress.Sound = false;
-				// Progress is saved under the signed-in social user's name.
+				// The signed-in social user's name is passed; there is one save file for every user.
 				GameManager.Instance.Progress.SaveToDisk(Social.localUser.userName);
 				bSound = false;
 			}

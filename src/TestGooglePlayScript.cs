@@ -37,7 +37,7 @@ public class TestGooglePlayScript : MonoBehaviour {
 	void Start () {
 		localProgressPlay  = new GameProgress();
 		localProgressDisc  = new GameProgress();
-		// Disk progress is kept per user name; the service copy is read separately so the two can
+		// Disk progress is the one save file; the service copy is read separately so the two can
 		// be compared and merged later.
 		localProgressDisc  = GameProgress.LoadFromDisk(Social.localUser.userName);
 		localProgressPlay = GameManager.Instance.GetAllAchievementProgressFromPlayService();
