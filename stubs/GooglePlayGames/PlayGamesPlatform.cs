@@ -21,11 +21,6 @@ namespace GooglePlayGames
             mLocalUser = new PlayGamesLocalUser(this);
         }
 
-        public static PlayGamesPlatform Instance
-        {
-            get { return sInstance; }
-        }
-
         public static PlayGamesPlatform Activate()
         {
             if (sInstance == null)

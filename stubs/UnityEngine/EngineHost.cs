@@ -406,12 +406,11 @@ namespace UnityEngine
 		}
 	}
 
-	public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsWebPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer, LinuxEditor }
+	public enum RuntimePlatform { OSXEditor, WindowsPlayer, WindowsWebPlayer, WindowsEditor, Android, LinuxEditor }
 
 	public enum SystemLanguage
 	{
-		Arabic, Chinese, ChineseSimplified, ChineseTraditional, Dutch, English, French, German, Indonesian, Italian,
-		Japanese, Korean, Polish, Portuguese, Russian, Spanish, Thai, Turkish, Unknown
+		Arabic, ChineseSimplified, Dutch, English, French, German, Indonesian, Italian, Korean, Portuguese, Russian, Spanish, Thai
 	}
 
 	public static class Application
@@ -442,7 +441,6 @@ namespace UnityEngine
 		internal static bool inFixed;
 		public static float timeScale { get; set; } = 1f;
 		public static float deltaTime { get { return inFixed ? EngineHost.FrameTime : EngineHost.FrameTime * timeScale; } }
-		public static float time { get { return (float)now; } }
 	}
 
 	public static class Screen

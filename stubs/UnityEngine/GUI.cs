@@ -4,7 +4,7 @@ using System.Globalization;
 
 namespace UnityEngine
 {
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+	public enum TextAnchor { MiddleLeft, MiddleCenter }
 
 	public class GUIStyle
 	{
@@ -16,8 +16,6 @@ namespace UnityEngine
 	{
 		public GUIStyle label { get; set; } = new GUIStyle();
 		public GUIStyle button { get; set; } = new GUIStyle { alignment = TextAnchor.MiddleCenter };
-		public GUIStyle box { get; set; } = new GUIStyle { alignment = TextAnchor.UpperCenter };
-		public GUIStyle textField { get; set; } = new GUIStyle();
 	}
 
 	public static class GUI
@@ -70,7 +68,6 @@ namespace UnityEngine
 
 		public static void Label(Rect position, string text) { Record("Label", position, text, null); }
 		public static void Label(Rect position, Texture image) { Record("Label", position, null, image); }
-		public static void Box(Rect position, string text) { Record("Box", position, text, null); }
 		public static void Box(Rect position, Texture image) { Record("Box", position, null, image); }
 		public static void DrawTexture(Rect position, Texture image) { Record("Texture", position, null, image); }
 		public static bool Button(Rect position, string text) { return Clicked(Record("Button", position, text, null), out _); }

@@ -9,11 +9,9 @@ namespace UnityEngine
 	{
 		static int lastId;
 		int id = ++lastId;
-		string objectName = "";
 		[NonSerialized] internal bool destroyed;
 
-		public virtual string name { get { return objectName; } set { objectName = value; } }
-		public int GetInstanceID() { return id; }
+		public string name { get; set; } = "";
 
 		// A destroyed object equals null and converts to false, as in the engine.
 		static bool Dead(Object o) { return (object)o == null || o.destroyed; }
@@ -22,12 +20,9 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public override bool Equals(object other) { return other is Object o ? this == o : other == null && destroyed; }
 		public override int GetHashCode() { return id; }
-		public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
 		public static Object Instantiate(Object original) { return Clone(original, null, Quaternion.identity); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Clone(original, position, rotation); }
-		public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Instantiate((Object)original, position, rotation); }
 
 		// Destroyed at the end of the frame, or after t seconds of scaled time.
 		public static void Destroy(Object obj, float t = 0f)
@@ -141,7 +136,5 @@ namespace UnityEngine
 
 	public class UnityException : Exception
 	{
-		public UnityException() { }
-		public UnityException(string message) : base(message) { }
 	}
 }

@@ -8,7 +8,6 @@ namespace UnityEngine
 	{
 		public Vector2 velocity { get; set; }
 		public float mass { get; set; } = 1f;
-		public float gravityScale { get; set; } = 1f;
 		public bool isKinematic { get; set; }
 		public Vector2 position
 		{
@@ -21,20 +20,9 @@ namespace UnityEngine
 	public class Collider2D : Behaviour
 	{
 		public bool isTrigger { get; set; }
-		public Vector2 offset { get; set; }
-
-		internal Vector2 Center
-		{
-			get
-			{
-				Vector3 s = transform.lossyScale;
-				return (Vector2)transform.position + new Vector2(offset.x * s.x, offset.y * s.y);
-			}
-		}
+		internal Vector2 Center { get { return transform.position; } }
 		internal virtual Vector2 HalfSize { get { return Vector2.zero; } }
 		internal virtual float Radius { get { return -1f; } }   // circles only
-
-		public Bounds bounds { get { return new Bounds(new Vector3(Center.x, Center.y, transform.position.z), HalfSize * 2f); } }
 
 		internal bool Overlaps(Collider2D other)
 		{
@@ -126,7 +114,7 @@ namespace UnityEngine
 					{
 						continue;
 					}
-					var key = (Math.Min(a.GetInstanceID(), b.GetInstanceID()), Math.Max(a.GetInstanceID(), b.GetInstanceID()));
+					var key = (Math.Min(a.GetHashCode(), b.GetHashCode()), Math.Max(a.GetHashCode(), b.GetHashCode()));
 					now.Add(key);
 					if (!contacts.Contains(key))
 					{

@@ -26,7 +26,6 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public bool orthographic { get; set; } = true;
 		public float orthographicSize { get; set; } = 5f;
 		public float nearClipPlane { get; set; } = 0.3f;
 		public float farClipPlane { get; set; } = 1000f;
@@ -90,33 +89,20 @@ namespace UnityEngine
 
 	public class Texture : Object
 	{
-		public int width { get; protected set; }
-		public int height { get; protected set; }
 	}
 
 	public class Texture2D : Texture
 	{
-		public Texture2D(int width, int height)
-		{
-			this.width = width;
-			this.height = height;
-		}
+		public Texture2D(int width, int height) { }
 	}
 
 	public class Sprite : Object
 	{
-		internal Sprite(Texture2D texture)
-		{
-			this.texture = texture;
-			name = texture.name;
-		}
-		public Texture2D texture { get; }
+		internal Sprite(Texture2D texture) { name = texture.name; }
 	}
 
 	public class Material : Object
 	{
-		internal Material() { }
-		public Material(Material source) { name = source.name; }
 	}
 
 	public class TextAsset : Object

@@ -19,7 +19,6 @@ namespace GooglePlayGames.BasicApi
 
     public class Achievement
     {
-        public string Id;
         public int CurrentSteps;
         public int TotalSteps;
         public bool IsIncremental;

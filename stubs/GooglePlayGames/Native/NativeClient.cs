@@ -58,7 +58,7 @@ namespace GooglePlayGames.Native
             }
             int steps;
             sSteps.TryGetValue(achId, out steps);
-            return new Achievement { Id = achId, CurrentSteps = steps, TotalSteps = sTotalSteps[achId], IsIncremental = true };
+            return new Achievement { CurrentSteps = steps, TotalSteps = sTotalSteps[achId], IsIncremental = true };
         }
 
         public void IncrementAchievement(string achId, int steps, Action<bool> callback)
