@@ -128,6 +128,33 @@ public class CombatTests
 	}
 
 	[Fact]
+	public void Enemies_fly_their_curve_cross_from_their_side_or_hide_in_turn()
+	{
+		Engine.Level();
+		MoveCurveScript curve = Engine.Spawn("Enemys/EnemyFastCurve", 0, 0).GetComponent<MoveCurveScript>();
+		curve.startP0 = new Vector2(-2, 4);
+		curve.startP1 = new Vector2(-2, 0);
+		curve.startP2 = new Vector2(2, 0);
+		curve.startP3 = new Vector2(2, -4);
+		curve.speed = new Vector2(10, 10);
+		MoveHorizontalScript side = Engine.Spawn("Enemys/EnemyRedCompact", -12, 1).GetComponent<MoveHorizontalScript>();
+		GameObject hiding = Engine.Spawn("Enemys/EnemyGreenPanter", 1, 2);
+		hiding.GetComponent<MoveCamouflageScript>().speed = Vector2.zero;
+		EngineHost.Step(2);
+		Assert.InRange(curve.transform.position.x, -2f, -1.5f);
+		Assert.InRange(curve.transform.position.y, 3.5f, 4f);
+		EngineHost.Step(100);
+		Assert.Equal(2f, curve.transform.position.x, 3);
+		Assert.True(curve.transform.position.y < -4);
+		Assert.True(side.transform.position.x > -12 && side.transform.position.y == 1);
+		Assert.True(hiding.GetComponent<EnemyScript>().GOExpose);
+		EngineHost.Step(60);
+		Assert.False(hiding.GetComponent<EnemyScript>().GOExpose || hiding.GetComponent<Renderer>().enabled);
+		EngineHost.Step(150);
+		Assert.True(hiding.GetComponent<EnemyScript>().GOExpose && hiding.GetComponent<Renderer>().enabled);
+	}
+
+	[Fact]
 	public void The_camera_follows_the_ship_and_score_popups_rise_or_sink_and_fade()
 	{
 		PlayerScript ship = Engine.Level();
