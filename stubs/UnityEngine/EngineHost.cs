@@ -97,20 +97,8 @@ namespace UnityEngine
 
 		static void Unload()
 		{
-			GameObject[] all = objects.ToArray();
 			unloading = true;
-			foreach (GameObject g in all)
-			{
-				g.dying = true;
-			}
-			foreach (GameObject g in all)
-			{
-				SendOnDestroy(g);
-			}
-			foreach (GameObject g in all)
-			{
-				Kill(g);
-			}
+			DestroyObjects(objects.ToArray());
 			objects.Clear();
 			scripts.Clear();
 			pendingAwake.Clear();
@@ -351,20 +339,8 @@ namespace UnityEngine
 				{
 					return;
 				}
-				Transform[] tree = g.GetComponentsInChildren<Transform>(true);
-				foreach (Transform t in tree)
-				{
-					t.gameObject.dying = true;
-				}
-				foreach (Transform t in tree)
-				{
-					SendOnDestroy(t.gameObject);
-				}
+				DestroyObjects(g.GetComponentsInChildren<Transform>(true).Select(t => t.gameObject).ToArray());
 				g.transform.SetParent(null, false);
-				foreach (Transform t in tree)
-				{
-					Kill(t.gameObject);
-				}
 			}
 			else if (o is Component c)
 			{
@@ -385,24 +361,28 @@ namespace UnityEngine
 			}
 		}
 
-		static void SendOnDestroy(GameObject g)
+		// All of them dying first (what is added to them is dropped), then OnDestroy, then gone.
+		static void DestroyObjects(GameObject[] all)
 		{
-			foreach (MonoBehaviour b in g.components.OfType<MonoBehaviour>().ToArray())
+			foreach (GameObject g in all)
+			{
+				g.dying = true;
+			}
+			foreach (MonoBehaviour b in all.SelectMany(g => g.components.OfType<MonoBehaviour>().ToArray()).ToArray())
 			{
 				if (b.awoken)
 				{
 					Send(b, "OnDestroy");
 				}
 			}
-		}
-
-		static void Kill(GameObject g)
-		{
-			foreach (Component c in g.components)
+			foreach (GameObject g in all)
 			{
-				c.destroyed = true;
+				foreach (Component c in g.components)
+				{
+					c.destroyed = true;
+				}
+				g.destroyed = true;
 			}
-			g.destroyed = true;
 		}
 	}
 

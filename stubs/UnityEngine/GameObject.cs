@@ -50,29 +50,8 @@ namespace UnityEngine
 			return c;
 		}
 
-		public T GetComponent<T>()
-		{
-			foreach (Component c in components)
-			{
-				if (c is T found)
-				{
-					return found;
-				}
-			}
-			return default(T);
-		}
-
-		public Component GetComponent(Type type)
-		{
-			foreach (Component c in components)
-			{
-				if (type.IsInstanceOfType(c))
-				{
-					return c;
-				}
-			}
-			return null;
-		}
+		public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
+		public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
 
 		public Component GetComponent(string type)
 		{

@@ -103,6 +103,7 @@ namespace UnityEngine
 				body.position += body.velocity * EngineHost.FrameTime;
 			}
 			List<Collider2D> colliders = EngineHost.Live<Collider2D>().FindAll(c => c.enabled);
+			List<bool> hasBody = colliders.ConvertAll(c => c.GetComponent<Rigidbody2D>() != null);
 			var now = new HashSet<(int, int)>();
 			var entered = new List<(Collider2D, Collider2D)>();
 			for (int i = 0; i < colliders.Count; i++)
@@ -110,7 +111,7 @@ namespace UnityEngine
 				for (int j = i + 1; j < colliders.Count; j++)
 				{
 					Collider2D a = colliders[i], b = colliders[j];
-					if (ReferenceEquals(a.gameObject, b.gameObject) || a.GetComponent<Rigidbody2D>() == null && b.GetComponent<Rigidbody2D>() == null || !a.Overlaps(b))
+					if (ReferenceEquals(a.gameObject, b.gameObject) || !hasBody[i] && !hasBody[j] || !a.Overlaps(b))
 					{
 						continue;
 					}
