@@ -79,6 +79,7 @@ public static class Scenes
 		Make("Spawner").AddComponent<SpawnerScript>().transform.position = new Vector3(0, 6, 0);
 
 		GameObject player = Make("Player", "Player", Make("Game"));
+		Make("Shield", null, player).AddComponent<SpriteRenderer>();
 		player.transform.position = new Vector3(0, -3, 0);
 		player.AddComponent<SpriteRenderer>();
 		player.AddComponent<Rigidbody2D>();
@@ -93,7 +94,6 @@ public static class Scenes
 		player.AddComponent<PlayerScript>();
 		player.AddComponent<StatusBarTopScript>();
 		player.AddComponent<ControlPlayerScript>();
-		Make("Shield", null, player).AddComponent<SpriteRenderer>();
 
 		// Removers just outside the field, where the spawned objects and shots leave it.
 		Remover(new Vector3(0, -12, 0), new Vector2(30, 2));
