@@ -1,7 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-// The level files the spawner rests on: every level loads and names only objects the game knows.
+// The data the scripts load: every level loads and names only objects the game knows; every language
+// file holds every text.
 [Collection("Engine")]
 public class DataTests
 {
@@ -24,6 +25,28 @@ public class DataTests
 				Assert.NotNull(config.GetGameObjectValue(line.GetPrefab()));
 				Assert.NotNull(spawner.GetGameObject(line.GetPrefab()));
 			}
+		}
+	}
+
+	[Fact]
+	public void Every_language_file_holds_every_text_the_screens_ask_for()
+	{
+		Engine.Level();
+		try
+		{
+			foreach (SystemLanguage language in System.Enum.GetValues<SystemLanguage>())
+			{
+				EngineHost.SetLanguage(language);
+				TextLanguageScript texts = new GameObject("TextLanguage").AddComponent<TextLanguageScript>();
+				foreach (string id in new[] { "4", "6", "7", "8", "10", "11", "14", "15", "16", "17", "18", "19", "20", "21", "22", "23", "24", "25", "26", "27", "28", "29" })
+				{
+					Assert.NotEqual("<UNKNOWN>", texts.GetText(id));
+				}
+			}
+		}
+		finally
+		{
+			EngineHost.SetLanguage(SystemLanguage.English);
 		}
 	}
 }

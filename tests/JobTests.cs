@@ -107,7 +107,11 @@ public class LevelTests
 	public void The_ship_moves_by_touch_within_the_field_and_fires_from_the_shot_buttons()
 	{
 		Assert.InRange(PlayerX(Game.Run(PlayLevel1 + "drag 20 0;frames 1;objects")), 0.5f, 1f);
-		Assert.Equal(2.6f, PlayerX(Game.Run(PlayLevel1 + "drag 1000 0 5;frames 1;objects")));
+		string output = Game.Run(PlayLevel1 + "objects;drag 1000 0 5;frames 1;objects");
+		Assert.Equal(2.6f, PlayerX(output));
+		// The shield rides on the ship.
+		Assert.Contains("Shield [Untagged] (0, -3)", output);
+		Assert.Contains("Shield [Untagged] (2.6, -3)", output);
 		Assert.Contains("PlayerShot(Clone)", Game.Run(PlayLevel1 + "touch 90 1750;objects"));
 	}
 
@@ -230,5 +234,15 @@ public class ScreenTests
 	public void Texts_come_in_english_where_the_language_has_no_file_of_its_own()
 	{
 		Assert.Contains("Label \"Version: 2.12\"", Game.Run("frames 2;screen", null, "About", "--language", "Dutch"));
+	}
+
+	[Fact]
+	public void A_language_with_a_file_of_its_own_reads_it_on_about_and_the_mission_map()
+	{
+		string output = Game.Run("frames 2;screen;click ExitImage;click Mission_Base;screen;log", null, "About", "--language", "German");
+		Assert.Contains("Button \"Webseite\"", output);
+		Assert.Contains("Label \"Missionskarte\"", output);
+		Assert.DoesNotContain("error", output);
+		Assert.DoesNotContain("exception", output);
 	}
 }
