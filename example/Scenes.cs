@@ -18,6 +18,8 @@ public static class Scenes
 			menu.LeaderboardImage = Texture("LeaderboardImage");
 			menu.AchievementImage = Texture("AchievementImage");
 			menu.AboutImage = Texture("AboutImage");
+			menu.psLeftParticleSystem = Make("LeftParticles").AddComponent<ParticleSystem>();
+			menu.psRightParticleSystem = Make("RightParticles").AddComponent<ParticleSystem>();
 		});
 		EngineHost.RegisterScene("Mission", () =>
 		{

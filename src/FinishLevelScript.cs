@@ -50,6 +50,7 @@ public class FinishLevelScript : MonoBehaviour {
 		// save progress after level finish
 		if (Social.localUser.authenticated) {
 
+			int nFinishedLevel = GameManager.Instance.Level;
 			// Only when the finished level is the next unplayed one does progress advance;
 			// replaying an older level leaves the stored progress and current level alone.
 			if( GameManager.Instance.Progress.GetNextLevel() == GameManager.Instance.Level ) {
@@ -61,9 +62,9 @@ public class FinishLevelScript : MonoBehaviour {
 				
 				bActualHighestLevel = true;
 			}
-			// post score to leaderboard ...
+			// post score to the finished level's leaderboard ...
 			GameManager.Instance.PostToLeaderboard( GameManager.Instance.PlayerScore, 
-										GameManager.Instance.GetLeaderboardIdByNumber( LevelProgress.GetAchievementNumberForLevel( GameManager.Instance.Level ) ) );
+										GameManager.Instance.GetLeaderboardIdByNumber( LevelProgress.GetAchievementNumberForLevel( nFinishedLevel ) ) );
 			// save progress ...
 			GameManager.Instance.SaveProgress();
 		} else {

@@ -135,8 +135,8 @@ public class GameManager {
 		mGameProgress.SaveToDisk(Social.localUser.userName);
 	}
 	
-	public void ResetProgress() {
-		mGameProgress.SaveToDiskInit(Social.localUser.userName);
+	public bool ResetProgress() {
+		return mGameProgress.SaveToDiskInit(Social.localUser.userName);
 	}
 
 	/// <summary>
@@ -148,8 +148,8 @@ public class GameManager {
 	public bool UnlockAchievement(string achId)
     {
 		bool bRet = false;
-		// An id already marked unlocked in the map is not sent again. It is marked as soon as the
-		// request is sent, before the callback reports success.
+		// An id already marked unlocked in the map is not sent again. It is marked when the
+		// callback reports success, so a failed unlock is sent again.
 		if(Authenticated && !(mUnlockedAchievements.ContainsKey(achId) && mUnlockedAchievements[achId]))
 		{
 			Social.ReportProgress(achId,
@@ -157,11 +157,11 @@ public class GameManager {
 				// Report progress
 				if (success) {
 					bRet = true;
+					mUnlockedAchievements[achId] = true;
 				} else {
 					bRet = false;
 				}
 			});
-			mUnlockedAchievements[achId] = true;
 		}
 		return bRet;
 	}
@@ -227,8 +227,9 @@ public class GameManager {
 					nAch = pgpPlatform.GetAchievement(GetAchievementIdByNumber(LevelProgress.GetAchievementNumberForLevel(i)));
 					if(nAch != null ){
 						// These levels read step counts of 1 to 4, which are mapped onto the
-						// 25/50/75/100 scale the other levels use.
+						// 25/50/75/100 scale the other levels use; no step gives 0.
 						if(i >= 21 && i <= 24) {
+							nAchStepCount = 0;
 							switch(nAch.CurrentSteps) {
 							case 1:
 								nAchStepCount = 25;
@@ -259,20 +260,20 @@ public class GameManager {
 							levelProgress = new LevelProgress(LevelProgress.GetAchievementNumberForLevel(i), 0, 0);
 						}
 						
-						if(levelProgress != null){
-							// The first entry follows "1:3|" directly. Later entries are prefixed
-							// with ":".
-							if(i==1){	// first time in loop
-								sAllData += levelProgress.ToString();
-							}else{
-								sAllData = sAllData + ":"+levelProgress.ToString();
-							}
-						}
-						
 					}else{
-						// Nothing is appended for a missing achievement, so the result can hold
-						// fewer than 24 entries.
+						// A missing achievement gives unreached levels, so the result always holds
+						// 24 entries.
 						levelProgress = new LevelProgress(LevelProgress.GetAchievementNumberForLevel(i), 0, 0);
+					}
+					
+					if(levelProgress != null){
+						// The first entry follows "1:3|" directly. Later entries are prefixed
+						// with ":".
+						if(i==1){	// first time in loop
+							sAllData += levelProgress.ToString();
+						}else{
+							sAllData = sAllData + ":"+levelProgress.ToString();
+						}
 					}
 					
 				}
@@ -310,7 +311,7 @@ public class GameManager {
 					if(i >= 21 && i <= 24) {
 						// so we make here something like transaction for multiple steps
 						nAchStepCount = 0;
-						switch(nAch.CurrentSteps) {
+						switch(nAch != null ? nAch.CurrentSteps : 0) {
 						case 1:
 							nAchStepCount = 25;
 							break;
@@ -415,7 +416,10 @@ public class GameManager {
 		PlayGamesPlatform pgpPlatform = (PlayGamesPlatform)Social.Active;
 		Achievement ach = pgpPlatform.GetAchievement(id);
 		
-		progress = ach.CurrentSteps;
+		// -1 when the service does not have the achievement
+		if(ach != null) {
+			progress = ach.CurrentSteps;
+		}
 		
 		return progress;
 	}

@@ -115,8 +115,8 @@ public class GameProgress {
 	}
 
 	// There is one save file for every user (FileScript's, in the working directory).
-	public void SaveToDisk(string sUser) {
-		new FileScript().WriteFile(ToString());
+	public bool SaveToDisk(string sUser) {
+		return new FileScript().WriteFile(ToString());
 	}
 
 	// the saved progress, or a fresh one when there is no readable save
@@ -129,8 +129,8 @@ public class GameProgress {
 	}
 
 	// all levels back to the start, settings kept, and saved
-	public void SaveToDiskInit(string sUser) {
+	public bool SaveToDiskInit(string sUser) {
 		mLevels = new GameProgress().mLevels;
-		SaveToDisk(sUser);
+		return SaveToDisk(sUser);
 	}
 }

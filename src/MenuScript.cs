@@ -131,7 +131,7 @@ public class MenuScript : MonoBehaviour {
 
 	public static TextLanguageScript sTestText;
 	#region Particles
-	void OnAwake()
+	void Awake()
 	{
 		if (!psLeftParticleSystem.isPlaying)
 			psLeftParticleSystem.Play();

@@ -314,7 +314,7 @@ public class ReadLevelScript                                        // Read a le
 			// Load Levelinfofile
 			TextAsset asset = (TextAsset)Resources.Load(PsDirectory + Filename);
 			// read lines of file
-			asLines = asset.text.Split("\r\n"[0]);
+			asLines = asset.text.Split('\n');
 			// read information within lines
 			if (asLines.Length > 0)
 			{
@@ -328,13 +328,12 @@ public class ReadLevelScript                                        // Read a le
 					sLine = asLines[nLoop];
 					sLine = sLine.Replace("\n", string.Empty);
 					sLine = sLine.Replace("\r", string.Empty);
-					if (sLine != null)
+					if (sLine.Length > 0)
 					{
 						LineInfo Info = new LineInfo();
 						asLineparams = sLine.Split(Deliniators[0]);							//;-seperated commands on row
 
-						// Lines with fewer than four fields are still stored with default values,
-						// so blank lines become spawns at time 0 with an empty prefab.
+						// Lines with fewer than four fields are still stored with default values.
 						if (asLineparams.Length >= 4)
 						{
 							// convert time value as command start time
@@ -351,7 +350,7 @@ public class ReadLevelScript                                        // Read a le
 							// convert the xposition to spawn object at
 							try
 							{
-								Info.SetXPos(float.Parse(asLineparams[2]));
+								Info.SetXPos(float.Parse(asLineparams[2], System.Globalization.CultureInfo.InvariantCulture));
 							}
 							catch
 							{
@@ -361,7 +360,7 @@ public class ReadLevelScript                                        // Read a le
 							Info.SetCurveType(asLineparams[3]);
 							if (asLineparams.Length >= 5)
 							{
-								Info.SetYPos(float.Parse(asLineparams[4]));				// set the y-pos to spawn
+								Info.SetYPos(float.Parse(asLineparams[4], System.Globalization.CultureInfo.InvariantCulture));				// set the y-pos to spawn
 							}
 							else
 							{
@@ -388,6 +387,7 @@ public class ReadLevelScript                                        // Read a le
 					else
 						break;															// no empty lines in file !
 				}
+				System.Array.Resize(ref PaLineInfos, nRow);
 			}
 			return true;
 		}
@@ -409,7 +409,7 @@ public class ReadLevelScript                                        // Read a le
 			// Load Levelinfofile
 			TextAsset asset = (TextAsset)Resources.Load("LevelDesc/" + PsFilename);
 			// read lines of file
-			asLines = asset.text.Split("\r\n"[0]);
+			asLines = asset.text.Split('\n');
 			// read information within lines
 			if (asLines.Length > 0)
 			{
@@ -425,9 +425,7 @@ public class ReadLevelScript                                        // Read a le
 					sLine = sLine.Replace("\r", string.Empty);
 					if (nLoop == 0)													// get the level time (milliseconds)
 					{
-						// The level time is parsed from the raw line, so a trailing '\n' goes to
-						// float.Parse, which tolerates surrounding whitespace.
-						fLevelTime = float.Parse(asLines[nLoop]);
+						fLevelTime = float.Parse(sLine, System.Globalization.CultureInfo.InvariantCulture);
 					}
 					else
 					{
@@ -454,7 +452,7 @@ public class ReadLevelScript                                        // Read a le
 								// convert the xposition to spawn object at
 								try
 								{
-									Info.SetXPos(float.Parse(asLineparams[2]));
+									Info.SetXPos(float.Parse(asLineparams[2], System.Globalization.CultureInfo.InvariantCulture));
 								}
 								catch
 								{

@@ -625,8 +625,8 @@ public class SpawnerScript : MonoBehaviour
             if ((LevelData != null) && (LevelDataBack != null))
             {
                 // A time shift searches each list for the first entry whose running total reaches
-                // SpawnCounter and starts the scans there. The flag is cleared so the search runs
-                // once per shift.
+                // SpawnCounter and starts the scans there, with the total of the entries before it.
+                // The flag is cleared so the search runs once per shift.
                 if (TimeShift)
                 {
                     b = 0;
@@ -635,6 +635,7 @@ public class SpawnerScript : MonoBehaviour
                         milliseconds += LevelData[i].GetMilliSecond();
                         if (milliseconds >= SpawnCounter)
                         {
+                            milliseconds -= LevelData[i].GetMilliSecond();
                             b = i;
                             break;
                         }
@@ -645,6 +646,7 @@ public class SpawnerScript : MonoBehaviour
                         milliseconds_back += LevelDataBack[i].GetMilliSecond();
                         if (milliseconds_back >= SpawnCounter)
                         {
+                            milliseconds_back -= LevelDataBack[i].GetMilliSecond();
                             a = i;
                             break;
                         }
@@ -728,16 +730,13 @@ public class SpawnerScript : MonoBehaviour
                     }
                 }
             }
-            // SpawnCounter is level time in milliseconds and moves 100 per call, matching the 0.1
-            // second Invoke below.
-            SpawnCounter = SpawnCounter + 100;
-            // This is reached only after the whole body completes; an exception above skips it,
-            // and no further ticks run for the level.
-            Invoke("Spawn", 0.1f);
-
         }
         catch
         {
         }
+        // SpawnCounter is level time in milliseconds and moves 100 per call, matching the 0.1
+        // second Invoke below; an exception above does not stop the later ticks.
+        SpawnCounter = SpawnCounter + 100;
+        Invoke("Spawn", 0.1f);
     }
 }

@@ -421,8 +421,7 @@ public class StatusBarTopScript : MonoBehaviour
 		//Szene Score -> Player Score
 		GUI.skin.label.fontSize = GameConsts.GUISize.TextSize_small;
 		GUI.skin.label.alignment = TextAnchor.MiddleLeft;
-		// With the "#" format a score of zero prints as an empty string.
-		GUI.Label(labelScore, lPlayerScore.ToString("#"));
+		GUI.Label(labelScore, lPlayerScore.ToString());
 		
 		// The score is pushed to GameManager on every GUI pass.
 		GameManager.Instance.PlayerScore = lPlayerScore;

@@ -280,7 +280,7 @@ public class TestGooglePlayScript : MonoBehaviour {
 				// Dirty is set before ResetProgress, so the progress is already marked when the
 				// reset runs.
 				GameManager.Instance.Progress.Dirty = true;
-				GameManager.Instance.ResetProgress();
+				bRet = GameManager.Instance.ResetProgress();
 				if (bRet) {
 					onscreenMessage = "Reveal ok";
 				}

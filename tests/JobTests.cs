@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -57,10 +58,12 @@ public class SignInTests
 	[Fact]
 	public void A_second_sign_in_with_the_same_progress_leaves_the_service_steps()
 	{
-		string folder = Game.NewFolder(Game.Progress(1, 2, 3, 4, 5, 6));
+		string folder = Game.NewFolder(Game.Progress(Enumerable.Range(1, 20).ToArray()));
 		string output = Game.Run("frames 2;click button_round_active_green;click button_round_active_red;click button_round_active_green;log", folder);
-		Assert.Equal(6, Regex.Matches(output, "IncrementAchievement").Count);
+		Assert.Equal(20, Regex.Matches(output, "IncrementAchievement").Count);
 		Assert.Contains("<ACHIEVEMENT_ID_FOG> +25 -> 50/100", output);
+		// The last mission is not reached from the one before it.
+		Assert.DoesNotContain("<ACHIEVEMENT_ID_INVASION>", output);
 	}
 }
 
@@ -155,6 +158,9 @@ public class EndOfLevelTests
 		Assert.StartsWith("1:3|1,1,0:1,0,0", File.ReadAllText(Path.Combine(folder, "savedata")));
 		// The next level is level 2, of 35 s.
 		Assert.Contains("Label \"35\"", output.Substring(output.LastIndexOf("scene: Level_01")));
+		// A mission's last level posts to that mission's board.
+		string last = Game.Run("frames 2;click button_round_active_green;click Mission_Camouflage;click Level 4;drag 1000 0 5;frames 2700;log", Game.NewFolder(Game.Progress(Enumerable.Range(1, 19).ToArray())));
+		Assert.Contains("SubmitScore <LEADERBOARD_ID_CAMOUFLAGE>", last);
 	}
 
 	[Fact]
