@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 
 
 /// <summary>
@@ -12,7 +11,6 @@ public class GameObjectConfig
     /// can differ from ssoData.Length if a caller assigns it.
     /// </summary>
     private int mGameObjectCount;
-    private static Dictionary<String, int> ny;
     /// <summary>
     /// Starts empty so that the first Array.Resize in SetAllGameObjectConfigs makes slot 0 and each
     /// later resize adds exactly one slot at the index liIndex has reached.

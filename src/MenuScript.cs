@@ -178,7 +178,6 @@ public class MenuScript : MonoBehaviour {
 		}
 
 
-		// nr 01 ready
 		ActualDesignRow = 1; // START
 
 		Rect halen = new Rect(0, 0, Screen.width, DesignRowHigh);
@@ -231,7 +230,6 @@ public class MenuScript : MonoBehaviour {
 		}
 		GUI.enabled = true;
 
-		// nr 03 ready
 		ActualDesignRow = 2;
 
 

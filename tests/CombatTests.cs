@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Combat (job 5), the camera and the popups (job 14), and the texts' placeholders (job 13).
+// Combat, the camera and the popups, and the texts' placeholders.
 [Collection("Engine")]
 public class CombatTests
 {
