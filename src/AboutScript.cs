@@ -83,29 +83,29 @@ public class AboutScript : MonoBehaviour
 		ActualDesignRow = 6;
 		
 		GUI.contentColor = Color.red;
-		Rect webpage2 = new Rect(0,DesignRowHigh * (ActualDesignRow - 1),Screen.width,DesignRowHigh/2);
-		if(GUI.Button(webpage2,TextLanguageScript.Instance.GetText("26")))
+		Rect ratepage = new Rect(0,DesignRowHigh * (ActualDesignRow - 1),Screen.width,DesignRowHigh/2);
+		if(GUI.Button(ratepage,TextLanguageScript.Instance.GetText("26")))
 		{
 			Application.OpenURL("market://details?id=com.example.SpaceShipOneApp");
 		}		
 		GUI.contentColor = Color.cyan;
 		ActualDesignRow = 7;
 		// The logo spans the middle half of the width and one full row.
-		Rect RectExit = new Rect(Screen.width/4,DesignRowHigh * (ActualDesignRow - 1),Screen.width/2,DesignRowHigh);
-		GUI.DrawTexture(RectExit,JalleroLogo);
+		Rect RectLogo = new Rect(Screen.width/4,DesignRowHigh * (ActualDesignRow - 1),Screen.width/2,DesignRowHigh);
+		GUI.DrawTexture(RectLogo,JalleroLogo);
 		
 		
 		
 		ActualDesignRow = 9;
 		// The exit button is a square one row high, flush with the right edge of the last row. It
 		// uses the skin's own font sizes because they are restored first.
-		Rect RectExit2 = new Rect(Screen.width-DesignRowHigh,DesignRowHigh * (ActualDesignRow - 1),DesignRowHigh,DesignRowHigh);
+		Rect RectExit = new Rect(Screen.width-DesignRowHigh,DesignRowHigh * (ActualDesignRow - 1),DesignRowHigh,DesignRowHigh);
 		
 		GUI.skin.label.fontSize = oldtxtsize;
 		GUI.skin.button.fontSize = oldbtntxtsize;
 		GUI.contentColor = oldcolor;
 		GUI.skin.label.alignment = oldalign;
-		if(GUI.Button(RectExit2,ExitImage))
+		if(GUI.Button(RectExit,ExitImage))
 		{
 			Application.LoadLevel("Menu");
 		}

@@ -44,10 +44,10 @@ public class FileScript
 	{
 		bool success = true;
 		
-		StreamWriter sr = new StreamWriter(cFilename);
+		StreamWriter sw = new StreamWriter(cFilename);
 	
-		sr.WriteLine(PsText);	    
-	    sr.Close();
+		sw.WriteLine(PsText);	    
+	    sw.Close();
 
 		return success;
 	}

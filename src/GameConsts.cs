@@ -683,8 +683,8 @@ public class GameConsts
 		public GameObject ENEMY_YELLOW_ROUND_PREFAB = (GameObject) Resources.Load("Prefabs/Enemys/EnemyYellowRound");
 		public GameObject ENEMY_GREEN_PANTER_PREFAB = (GameObject) Resources.Load("Prefabs/Enemys/EnemyGreenPanter");	
 		public GameObject ENEMY_GREEN_PREFAB = (GameObject) Resources.Load("Prefabs/Enemys/EnemyGreen");
-		public GameObject ENEMY_BLACK_DIAMONT = (GameObject) Resources.Load("Prefabs/Enemys/EnemyBlackDiamont");
-		public GameObject ENEMY_PURPLE_FLOWER = (GameObject) Resources.Load("Prefabs/Enemys/EnemyPurpleFlower");
+		public GameObject ENEMY_BLACK_DIAMONT_PREFAB = (GameObject) Resources.Load("Prefabs/Enemys/EnemyBlackDiamont");
+		public GameObject ENEMY_PURPLE_FLOWER_PREFAB = (GameObject) Resources.Load("Prefabs/Enemys/EnemyPurpleFlower");
 		
 		public GameObject ROCK_RED_PREFAB = (GameObject) Resources.Load("Prefabs/Rocks/RockRed");		
 		public GameObject ROCK_GRAY_PREFAB = (GameObject) Resources.Load("Prefabs/Rocks/RockGray");

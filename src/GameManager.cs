@@ -203,8 +203,8 @@ public class GameManager {
 		int nAllLevelMax = 24;
 		//4 steps * 6 achievements
 
-		int nAchLevelsCntDividor = 0;
-		Achievement nAch;
+		int nLevelInMission = 0;
+		Achievement ach;
 		int nAchStepCount = 0;
 
 		LevelProgress levelProgress = null;
@@ -219,18 +219,18 @@ public class GameManager {
 				for (i = 1; i <= nAllLevelMax; i++) {
 					// calculate in every loop here we are
 					if(i < 4) {
-						nAchLevelsCntDividor = i;
+						nLevelInMission = i;
 					}else{
-						nAchLevelsCntDividor = i % 4;
+						nLevelInMission = i % 4;
 					}
 					
-					nAch = pgpPlatform.GetAchievement(GetAchievementIdByNumber(LevelProgress.GetAchievementNumberForLevel(i)));
-					if(nAch != null ){
+					ach = pgpPlatform.GetAchievement(GetAchievementIdByNumber(LevelProgress.GetAchievementNumberForLevel(i)));
+					if(ach != null ){
 						// These levels read step counts of 1 to 4, which are mapped onto the
 						// 25/50/75/100 scale the other levels use; no step gives 0.
 						if(i >= 21 && i <= 24) {
 							nAchStepCount = 0;
-							switch(nAch.CurrentSteps) {
+							switch(ach.CurrentSteps) {
 							case 1:
 								nAchStepCount = 25;
 								break;
@@ -245,16 +245,16 @@ public class GameManager {
 								break;
 							}
 						}else{
-							nAchStepCount = nAch.CurrentSteps;
+							nAchStepCount = ach.CurrentSteps;
 						}
 						
 						// The n-th level of a block counts as reached once steps reach n*25. The
 						// fourth level needs exactly 100. For example, 50 steps unlocks the first
 						// two levels of that block.
-						if(nAchLevelsCntDividor == 1 && nAchStepCount >= 25
-						   || (nAchLevelsCntDividor == 2 && nAchStepCount >= 50)
-						   || (nAchLevelsCntDividor == 3 && nAchStepCount >= 75)
-						   || (nAchLevelsCntDividor == 0 && nAchStepCount == 100)){
+						if(nLevelInMission == 1 && nAchStepCount >= 25
+						   || (nLevelInMission == 2 && nAchStepCount >= 50)
+						   || (nLevelInMission == 3 && nAchStepCount >= 75)
+						   || (nLevelInMission == 0 && nAchStepCount == 100)){
 							levelProgress = new LevelProgress(LevelProgress.GetAchievementNumberForLevel(i), 1, 0);
 						}else{
 							levelProgress = new LevelProgress(LevelProgress.GetAchievementNumberForLevel(i), 0, 0);
@@ -297,7 +297,7 @@ public class GameManager {
 		int nAllLevelMax = 24;
 		//4 steps * 6 achievements
 		
-		Achievement nAch;
+		Achievement ach;
 		int nAchStepCount = 0;
 		
 		try{
@@ -307,11 +307,11 @@ public class GameManager {
 				sAllData = "1:3|"; // here the version string and following LevelProgress and we can split it - there is no more :: so 1:3 is pretty save to use
 
 				for (i = 1; i <= nAllLevelMax; i++) {
-					nAch = pgpPlatform.GetAchievement(GetAchievementIdByNumber(LevelProgress.GetAchievementNumberForLevel(i)));
+					ach = pgpPlatform.GetAchievement(GetAchievementIdByNumber(LevelProgress.GetAchievementNumberForLevel(i)));
 					if(i >= 21 && i <= 24) {
 						// so we make here something like transaction for multiple steps
 						nAchStepCount = 0;
-						switch(nAch != null ? nAch.CurrentSteps : 0) {
+						switch(ach != null ? ach.CurrentSteps : 0) {
 						case 1:
 							nAchStepCount = 25;
 							break;
@@ -326,7 +326,7 @@ public class GameManager {
 							break;
 						}
 					
-						if(nAch != null ){
+						if(ach != null ){
 							if(i==1){
 								sAllData = i.ToString("#") + ":"+nAchStepCount.ToString("#");
 							}else{
@@ -340,11 +340,11 @@ public class GameManager {
 							}
 						}
 					}else{
-						if(nAch != null ){
+						if(ach != null ){
 							if(i==1){
-								sAllData = i.ToString("#") + ":"+nAch.CurrentSteps.ToString("#");
+								sAllData = i.ToString("#") + ":"+ach.CurrentSteps.ToString("#");
 							}else{
-								sAllData += "|"+i.ToString("#") + ":"+nAch.CurrentSteps.ToString("#");
+								sAllData += "|"+i.ToString("#") + ":"+ach.CurrentSteps.ToString("#");
 							}
 						}else{
 							if(i==1){
@@ -461,7 +461,7 @@ public class GameManager {
 	public bool[] GetAchievementStates() {
 		bool bAchiv = true;
 		int nStepLevel = 1;
-		bool[] nLevel = new bool[6];
+		bool[] bAchievementStates = new bool[6];
 		
 		for (int i = 1; i <= 6; i++) {
 			bAchiv = true;
@@ -472,16 +472,16 @@ public class GameManager {
 				nStepLevel++;
 			}
 			
-			nLevel[i-1] = bAchiv;
+			bAchievementStates[i-1] = bAchiv;
 		}
 
-		return nLevel;
+		return bAchievementStates;
 	}  
 	
 	
 	public bool[] GetLevelStates(string arch) {
 		
-		bool[] nLevel = new bool[4];
+		bool[] bLevelStates = new bool[4];
 
 		int nAchievement = GetAchievementNumber(arch);	//1..6
 		// For example, "Dark" gives 3, so levels 9 to 12. An unknown name gives 0, so the range
@@ -489,16 +489,16 @@ public class GameManager {
 		int nStepLevel = (nAchievement - 1) * 4 + 1;
 		int j = 0;
 
-		for (int i = nStepLevel; j < nLevel.Length; i++) { 
+		for (int i = nStepLevel; j < bLevelStates.Length; i++) { 
 			if (mGameProgress.GetLevelState(i) == 0) {
-				nLevel[j] = false;
+				bLevelStates[j] = false;
 			} else {
-				nLevel[j] = true;
+				bLevelStates[j] = true;
 			}
 			j++;
 		}
 		
-		return nLevel;
+		return bLevelStates;
 	}
 
 	public void Authenticate() {

@@ -180,8 +180,8 @@ public class MenuScript : MonoBehaviour {
 
 		ActualDesignRow = 1; // START
 
-		Rect halen = new Rect(0, 0, Screen.width, DesignRowHigh);
-		GUI.Label(halen, TitleImage);
+		Rect TitleRect = new Rect(0, 0, Screen.width, DesignRowHigh);
+		GUI.Label(TitleRect, TitleImage);
 
 		// The sign-out button sits top right and sign-in sits top left. Each is a square a fifth
 		// of the screen wide, and only the one matching the current state is enabled.
@@ -234,19 +234,19 @@ public class MenuScript : MonoBehaviour {
 
 
 		ActualDesignRow = 3;
-		float fProb = ((1f * MaxMissions) / nButtonPerLine);
+		float fGridRows = ((1f * MaxMissions) / nButtonPerLine);
 		// The integer division runs before CeilToInt, so a partial last row is lost there. The
 		// check below adds it back. With 6 missions and 3 per line, 2 equals 2.0 and nothing is
 		// added. With 7 missions, 2 < 2.33, so the count becomes 3 rows.
-		int nProb = Mathf.CeilToInt(MaxMissions / nButtonPerLine);
-		if (nProb < fProb)
-			nProb++;
+		int nGridRows = Mathf.CeilToInt(MaxMissions / nButtonPerLine);
+		if (nGridRows < fGridRows)
+			nGridRows++;
 
 		// The viewport starts below the first two rows and is three rows shorter than the screen.
-		// The content is three cells wide and nProb cells high, so extra rows scroll.
+		// The content is three cells wide and nGridRows cells high, so extra rows scroll.
 		scrollViewVector = GUI.BeginScrollView(new Rect(0, (DesignRowHigh * (ActualDesignRow - 1)), 
 		                                                Screen.width, (Screen.height - 3*DesignRowHigh)), 
-		                                       scrollViewVector, new Rect(0, 0, (nButtonPerLine * buttonWidthGrid), (buttonWidthGrid * nProb)));
+		                                       scrollViewVector, new Rect(0, 0, (nButtonPerLine * buttonWidthGrid), (buttonWidthGrid * nGridRows)));
 
 		GUI.enabled = true;
 
@@ -328,10 +328,10 @@ public class MenuScript : MonoBehaviour {
 
 		// The six bottom buttons are laid out as k*buttonWidth + (k+1)*PosXOffset in the last
 		// design row, at y = 7 rows.
-		Rect btnAchievment = new Rect ((PosXOffset), (DesignRowHigh * (ActualDesignRow - 1)),  buttonWidth, buttonWidth);
-		Rect btnConfirm = new Rect ((1*buttonWidth + 2*PosXOffset), (DesignRowHigh * (ActualDesignRow - 1)),  buttonWidth, buttonWidth);
-		Rect btnSettin = new Rect ((2*buttonWidth + 3*PosXOffset), (DesignRowHigh * (ActualDesignRow - 1)),  buttonWidth, buttonWidth);
-		Rect btnTest = new Rect ((3*buttonWidth + 4*PosXOffset), (DesignRowHigh * (ActualDesignRow - 1)),  buttonWidth, buttonWidth);
+		Rect btnLeaderboard = new Rect ((PosXOffset), (DesignRowHigh * (ActualDesignRow - 1)),  buttonWidth, buttonWidth);
+		Rect btnAchievement = new Rect ((1*buttonWidth + 2*PosXOffset), (DesignRowHigh * (ActualDesignRow - 1)),  buttonWidth, buttonWidth);
+		Rect btnSetting = new Rect ((2*buttonWidth + 3*PosXOffset), (DesignRowHigh * (ActualDesignRow - 1)),  buttonWidth, buttonWidth);
+		Rect btnGameBoard = new Rect ((3*buttonWidth + 4*PosXOffset), (DesignRowHigh * (ActualDesignRow - 1)),  buttonWidth, buttonWidth);
 		Rect btnAbout = new Rect ((4*buttonWidth + 5*PosXOffset), (DesignRowHigh * (ActualDesignRow - 1)),  buttonWidth, buttonWidth);
 		Rect btnExit = new Rect ((5*buttonWidth + 6*PosXOffset), (DesignRowHigh * (ActualDesignRow - 1)),  buttonWidth, buttonWidth);
 
@@ -345,24 +345,24 @@ public class MenuScript : MonoBehaviour {
 		{
 			GUI.enabled = false;
 		}
-		if (GUI.Button (btnAchievment,  LeaderboardImage))
+		if (GUI.Button (btnLeaderboard,  LeaderboardImage))
 		{
 			SoundEffectsHelper.Instance.MakeButtonPushSound();
 			GameManager.Instance.ShowLeaderboardUI ();
 		}
 	
-		if (GUI.Button (btnConfirm, AchievementImage))
+		if (GUI.Button (btnAchievement, AchievementImage))
 		{
 			SoundEffectsHelper.Instance.MakeButtonPushSound();
 			GameManager.Instance.ShowAchievementsUI ();
 		}
 		GUI.enabled = true;
-		if (GUI.Button (btnSettin, SettingImage))
+		if (GUI.Button (btnSetting, SettingImage))
 		{
 			SoundEffectsHelper.Instance.MakeButtonPushSound();
 			Application.LoadLevel ("Settings");
 		}
-		if (GUI.Button (btnTest, GameboardImage))
+		if (GUI.Button (btnGameBoard, GameboardImage))
 		{
 			SoundEffectsHelper.Instance.MakeButtonPushSound();
 			Application.LoadLevel ("GameBoard");

@@ -41,14 +41,14 @@ public class MissionScript : MonoBehaviour {
 	void LevelWindow(int windowID)
 	{
 		int buttonHeight = WindowLevelWidth / 5;
-		int daButtonWidth = buttonHeight;
+		int headerRowHeight = buttonHeight;
 		// nCountLevel must be nonzero here, because the space below the header is divided evenly
 		// among the level buttons.
-		int DaButtonHeight = (WindowLevelHeight - 4 * buttonHeight) / nCountLevel;
-		int daButtonwidth = WindowLevelWidth - (WindowLevelWidth / 3);
+		int levelButtonHeight = (WindowLevelHeight - 4 * buttonHeight) / nCountLevel;
+		int levelButtonWidth = WindowLevelWidth - (WindowLevelWidth / 3);
 
 
-		string chTextLink = "";
+		string sMissionName = "";
 		// The skin and content color are shared by every later GUI call, so they are saved here
 		// and restored after the window is drawn.
 		int nPreSizeLabel = GUI.skin.label.fontSize;
@@ -60,33 +60,33 @@ public class MissionScript : MonoBehaviour {
 		GUI.contentColor = Color.cyan;
 		// Each title is drawn twice, first in cyan at a small x offset and then in red at x = 0,
 		// which gives a shadowed look.
-		Rect Xlabel = new Rect (2, 0, WindowLevelWidth,  daButtonWidth);
+		Rect Xlabel = new Rect (2, 0, WindowLevelWidth,  headerRowHeight);
 		GUI.Label(Xlabel,TextLanguageScript.Instance.GetText ("11"));
 
 		GUI.contentColor = Color.red;
-		Xlabel = new Rect (0, 0, WindowLevelWidth,  daButtonWidth);
+		Xlabel = new Rect (0, 0, WindowLevelWidth,  headerRowHeight);
 		GUI.Label(Xlabel,TextLanguageScript.Instance.GetText ("11"));
 
 		GUI.skin.label.fontSize = GameConsts.GUISize.HeadlineTextSize_large;
 		GUI.contentColor = Color.cyan;
-		Xlabel = new Rect (5, daButtonWidth/2, WindowLevelWidth,  daButtonWidth);
-		chTextLink = GameManager.Instance.GetAchievementNameByNumber(nActiveMission);
-		GUI.Label (Xlabel, chTextLink);
+		Xlabel = new Rect (5, headerRowHeight/2, WindowLevelWidth,  headerRowHeight);
+		sMissionName = GameManager.Instance.GetAchievementNameByNumber(nActiveMission);
+		GUI.Label (Xlabel, sMissionName);
 
 		GUI.contentColor = Color.red;
-		Xlabel = new Rect (0, daButtonWidth/2, WindowLevelWidth,  daButtonWidth);
-		chTextLink = GameManager.Instance.GetAchievementNameByNumber(nActiveMission);
-		GUI.Label (Xlabel, chTextLink);
+		Xlabel = new Rect (0, headerRowHeight/2, WindowLevelWidth,  headerRowHeight);
+		sMissionName = GameManager.Instance.GetAchievementNameByNumber(nActiveMission);
+		GUI.Label (Xlabel, sMissionName);
 
 		GUI.skin.button.fontSize = GameConsts.GUISize.ButtonTextSize_normal;
 
 		GUI.contentColor = Color.cyan;
 		for (int i = 1; i <= nCountLevel; i++)
 		{
-			GUI.Box (new Rect (WindowLevelWidth / 6, 2*daButtonWidth + (i-1) * DaButtonHeight, daButtonwidth,  DaButtonHeight), ButtonBackBlackTexture);	
+			GUI.Box (new Rect (WindowLevelWidth / 6, 2*headerRowHeight + (i-1) * levelButtonHeight, levelButtonWidth,  levelButtonHeight), ButtonBackBlackTexture);	
 
 			// Format "#" prints the level number as plain digits for i >= 1.
-			if(GUI.Button (new Rect (WindowLevelWidth / 6, 2*daButtonWidth + (i-1) * DaButtonHeight, daButtonwidth,  DaButtonHeight), TextLanguageScript.Instance.GetText("8")+" "+i.ToString("#")))
+			if(GUI.Button (new Rect (WindowLevelWidth / 6, 2*headerRowHeight + (i-1) * levelButtonHeight, levelButtonWidth,  levelButtonHeight), TextLanguageScript.Instance.GetText("8")+" "+i.ToString("#")))
 			{
 				SoundEffectsHelper.Instance.MakeButtonPushSound();
 				// the number among all levels: mission 2's first level is 5
@@ -99,8 +99,8 @@ public class MissionScript : MonoBehaviour {
 		GUI.contentColor = cPreLabelColor;
 
 
-		Rect ConfirmX = new Rect (4*buttonHeight, WindowLevelHeight - daButtonWidth, buttonHeight,  buttonHeight);
-		if (GUI.Button (ConfirmX, ExitImage))
+		Rect ExitRect = new Rect (4*buttonHeight, WindowLevelHeight - headerRowHeight, buttonHeight,  buttonHeight);
+		if (GUI.Button (ExitRect, ExitImage))
 		{
 			SoundEffectsHelper.Instance.MakeButtonPushSound();
 			Application.LoadLevel ("Menu");

@@ -13,7 +13,7 @@ public class PlayerScript : MonoBehaviour
 
 	public Vector2 speed = new Vector2(2f, 2f);
 	private GameObject hundredPointsUI;
-	private GameObject fifteenShotsUI;
+	private GameObject fiftyShotsUI;
 	private Vector2 movement;
 	public int maxShot = 100;
 	private int AndroidInputMode;
@@ -71,7 +71,7 @@ public class PlayerScript : MonoBehaviour
 		bFinishLevelActive = false;
 
 		hundredPointsUI = (GameObject)Resources.Load ("Prefabs/UI/ui_100Points");
-		fifteenShotsUI = (GameObject)Resources.Load ("Prefabs/UI/ui_50Shots");
+		fiftyShotsUI = (GameObject)Resources.Load ("Prefabs/UI/ui_50Shots");
 
 		statusbar = GetComponent<StatusBarTopScript>();
 		weapon = GetComponent<WeaponScript>();
@@ -200,15 +200,13 @@ public class PlayerScript : MonoBehaviour
 		if (collision.gameObject.tag == "PlayerRocketPresent")				// hit by a rocket weapon collectable present
 		{
 			SoundEffectsHelper.Instance.MakeButtonPushSound ();
-			// Collecting the rocket present calls DecreaseShots(50), and the popup prefab loaded
-			// for it is ui_50Shots.
 			weapon.DecreaseShots(50);
-			if (fifteenShotsUI != null)
+			if (fiftyShotsUI != null)
 			{
 				Vector3 pos = collision.transform.position;
 				// The popup spawns 0.1 units above the collectable; the points popup uses 0.5.
 				pos.y = pos.y + 0.1f; 
-				Instantiate(fifteenShotsUI, pos, Quaternion.identity);
+				Instantiate(fiftyShotsUI, pos, Quaternion.identity);
 			}
 			Destroy(collision.gameObject);
 			bPlayerDamage = false;
@@ -352,10 +350,10 @@ public class PlayerScript : MonoBehaviour
 			bFinishLevelActive = true;
 			transform.parent.gameObject.AddComponent<FinishLevelScript>();
 			GameObject gObject = transform.parent.gameObject;
-			FinishLevelScript FinishLevelScriptTest = gObject.GetComponent<FinishLevelScript>();
-			if (FinishLevelScriptTest != null)
+			FinishLevelScript finishLevelScript = gObject.GetComponent<FinishLevelScript>();
+			if (finishLevelScript != null)
 			{
-				FinishLevelScriptTest.jalleroSkin = jalleroSkin;
+				finishLevelScript.jalleroSkin = jalleroSkin;
 			}
 		}
 
@@ -468,10 +466,10 @@ public class PlayerScript : MonoBehaviour
 	{
 		transform.parent.gameObject.AddComponent<GameOverScript>();
 		GameObject gObject = transform.parent.gameObject;
-		GameOverScript gameOverScriptTest = gObject.GetComponent<GameOverScript>();
-		if (gameOverScriptTest != null)
+		GameOverScript gameOverScript = gObject.GetComponent<GameOverScript>();
+		if (gameOverScript != null)
 		{
-			gameOverScriptTest.jalleroSkin = jalleroSkin;
+			gameOverScript.jalleroSkin = jalleroSkin;
 		}
 	}
 	

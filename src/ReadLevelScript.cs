@@ -63,7 +63,7 @@ public class LineInfo
 		lMilliSecond = PlMilliSecond;
 	}  // SetMillisecond
 
-	public void SetPefab(string PsPrefab) {
+	public void SetPrefab(string PsPrefab) {
 		sPrefab = PsPrefab;
 	}  // SetPrefab
 
@@ -195,21 +195,21 @@ public class ReadLevelScript                                        // Read a le
 							{
 								// The blocks comming from file may be multiplied along the x-axis! -> move the the same blocks along the x-axis
 								fXPos = aLevelInfoBlocks[Index].GetXPos();				// multiplier of x-axsis - multiplication block (in block file)
-								for (long lInxeg = 0; lInxeg < aLevelInfoSource.Length; lInxeg++)
+								for (long lLineIndex = 0; lLineIndex < aLevelInfoSource.Length; lLineIndex++)
 								{
 									// copy the aLevelinfoSource and add fXpos to Xpos
-									if (aLevelInfoSource[lInxeg] != null)
+									if (aLevelInfoSource[lLineIndex] != null)
 									{
 										try
 										{
 											// The block's x offset shifts each loaded line, e.g. a
 											// line at x 0.5 in a block at offset 2 spawns at x
 											// 2.5.
-											aLevelInfoSource[lInxeg].SetXPos(aLevelInfoSource[lInxeg].GetXPos() + fXPos);
+											aLevelInfoSource[lLineIndex].SetXPos(aLevelInfoSource[lLineIndex].GetXPos() + fXPos);
 										}
 										catch (System.Exception)
 										{
-											aLevelInfoSource[lInxeg].SetXPos(0f);
+											aLevelInfoSource[lLineIndex].SetXPos(0f);
 										}
 									}
 								}
@@ -346,7 +346,7 @@ public class ReadLevelScript                                        // Read a le
 								Info.SetMilliSecond(0);
 							}
 							// set the prefab to use
-							Info.SetPefab(asLineparams[1]);
+							Info.SetPrefab(asLineparams[1]);
 							// convert the xposition to spawn object at
 							try
 							{

@@ -125,7 +125,7 @@ public class SettingScript : MonoBehaviour {
 
 		GUI.skin = jalleroSkin;
 
-		int WindowWidth = 5;
+		int ButtonsPerRow = 5;
 
 		int ButtonHigh = 0;
 		int ButtonLeftOffset = 0;
@@ -134,16 +134,16 @@ public class SettingScript : MonoBehaviour {
 		// size and the spare width is split into gaps; e.g. 1920x1080 gives rows of 135, so
 		// ButtonHigh is 135 and ButtonLeftOffset is (1920-675)/5-1 = 248. Otherwise each button is
 		// a fifth of the width with no gap.
-		if(Screen.width / WindowWidth > DesignRowHigh)
+		if(Screen.width / ButtonsPerRow > DesignRowHigh)
 		{
 			ButtonHigh = DesignRowHigh;
-			ButtonLeftOffset = (Screen.width - DesignRowHigh * WindowWidth) / WindowWidth - 1;
+			ButtonLeftOffset = (Screen.width - DesignRowHigh * ButtonsPerRow) / ButtonsPerRow - 1;
 
 
 		}
 		else
 		{
-			ButtonHigh = Screen.width / WindowWidth;
+			ButtonHigh = Screen.width / ButtonsPerRow;
 			 ButtonLeftOffset = 0;
 
 		}
@@ -261,7 +261,7 @@ public class SettingScript : MonoBehaviour {
 		
 		// The back button takes the fifth square slot in the last row: x = 4*ButtonHigh +
 		// 5*ButtonLeftOffset, so 540+1240 = 1780 in the 1920 example.
-		Rect ButtonGoBack = 	new Rect((WindowWidth-1) * ButtonHigh + (WindowWidth-0)*ButtonLeftOffset, DesignRowHigh * (ActualDesignRow-1), ButtonHigh, ButtonHigh);
+		Rect ButtonGoBack = 	new Rect((ButtonsPerRow-1) * ButtonHigh + (ButtonsPerRow-0)*ButtonLeftOffset, DesignRowHigh * (ActualDesignRow-1), ButtonHigh, ButtonHigh);
 		
 		if(GUI.Button(ButtonGoBack, ExitImage))	
 		{

@@ -200,12 +200,12 @@ public class SpawnerScript : MonoBehaviour
                 break;
             case "EnemyBlackDiamont":
                 {
-                    obj_ret = PrefabGameObjectLocal.ENEMY_BLACK_DIAMONT;
+                    obj_ret = PrefabGameObjectLocal.ENEMY_BLACK_DIAMONT_PREFAB;
                 }
                 break;
             case "EnemyPurpleFlower":
                 {
-                    obj_ret = PrefabGameObjectLocal.ENEMY_PURPLE_FLOWER;
+                    obj_ret = PrefabGameObjectLocal.ENEMY_PURPLE_FLOWER_PREFAB;
                 }
                 break;
             case "RockRed":
@@ -614,8 +614,8 @@ public class SpawnerScript : MonoBehaviour
 
     void Spawn()
     {
-        long a = 0;
-        long b = 0;
+        long lBackIndex = 0;
+        long lLevelIndex = 0;
         long milliseconds = 0;
         long milliseconds_back = 0;
         try
@@ -629,14 +629,14 @@ public class SpawnerScript : MonoBehaviour
                 // The flag is cleared so the search runs once per shift.
                 if (TimeShift)
                 {
-                    b = 0;
+                    lLevelIndex = 0;
                     for (long i = 0; i < LevelData.Length; i++)
                     {
                         milliseconds += LevelData[i].GetMilliSecond();
                         if (milliseconds >= SpawnCounter)
                         {
                             milliseconds -= LevelData[i].GetMilliSecond();
-                            b = i;
+                            lLevelIndex = i;
                             break;
                         }
                     }
@@ -647,17 +647,17 @@ public class SpawnerScript : MonoBehaviour
                         if (milliseconds_back >= SpawnCounter)
                         {
                             milliseconds_back -= LevelDataBack[i].GetMilliSecond();
-                            a = i;
+                            lBackIndex = i;
                             break;
                         }
                     }
                     TimeShift = false;
                 }
 
-                // Without a time shift b is 0, so every tick re-sums the list from its first
-                // entry; each entry's value is a gap from the previous entry, not an absolute
+                // Without a time shift lLevelIndex is 0, so every tick re-sums the list from its
+                // first entry; each entry's value is a gap from the previous entry, not an absolute
                 // time.
-                for (long i = b; i < LevelData.Length; i++)
+                for (long i = lLevelIndex; i < LevelData.Length; i++)
                 {
                     // Reset for every entry so that a Y of 99 falls back to the spawner's height
                     // rather than the previous entry's y.
@@ -672,7 +672,7 @@ public class SpawnerScript : MonoBehaviour
                     // 300 spawns the last two.
                     if (milliseconds == SpawnCounter)
                     {
-                        b = i;
+                        lLevelIndex = i;
                         sPrefab = LevelData[i].GetPrefab();
                         // File coordinates are halved into world units, e.g. an X of 10 places the
                         // object at 5.
@@ -702,12 +702,12 @@ public class SpawnerScript : MonoBehaviour
                     // to later ticks, so the scan stops here.
                     if (milliseconds > SpawnCounter)
                     {
-                        b = i;
+                        lLevelIndex = i;
                         break;
                     }
                 }
 
-                for (long i = a; i < LevelDataBack.Length; i++)
+                for (long i = lBackIndex; i < LevelDataBack.Length; i++)
                 {
                     pos = this.transform.position;
                     pos.x = 0;
@@ -715,7 +715,7 @@ public class SpawnerScript : MonoBehaviour
                     milliseconds_back += LevelDataBack[i].GetMilliSecond();
                     if (milliseconds_back == SpawnCounter)
                     {
-                        a = i;
+                        lBackIndex = i;
                         sPrefab = LevelDataBack[i].GetPrefab();
                         // Background entries use only X and curve type, so their y always stays at
                         // the spawner's height.
@@ -725,7 +725,7 @@ public class SpawnerScript : MonoBehaviour
                     }
                     if (milliseconds_back > SpawnCounter)
                     {
-                        a = i;
+                        lBackIndex = i;
                         break;
                     }
                 }

@@ -14,7 +14,7 @@ public class TestGooglePlayScript : MonoBehaviour {
 	private string onscreenMessage;
 	private string sId;
 	private string sActiveMission;
-	private bool[] sAchievIds;
+	private bool[] bLevelStates;
 	private bool[] bAchieveState;
 	private bool bRet;
 	
@@ -63,7 +63,7 @@ public class TestGooglePlayScript : MonoBehaviour {
 	void OnGUI() {
 		int nXpos = 0;
 		int nYpos = 0;
-		int nDummy = 0;
+		int nRowY = 0;
 		int nNumX = 5;
 		// Columns are width/5 but cells are width/6, e.g. 216 and 180 px at 1080, leaving a 36 px
 		// gap after each cell.
@@ -110,15 +110,15 @@ public class TestGooglePlayScript : MonoBehaviour {
 		GUI.enabled = true;
 		// LevelStates
 		if (GUI.Button(new Rect(2*Screen.width/5, DesignRowHigh*(ActualDesignRow-1), Screen.width/5, Screen.width/5), "L-States")) {
-				sAchievIds = new bool[MaxMissions];
+				bLevelStates = new bool[MaxMissions];
 				try {
-					sAchievIds = GameManager.Instance.GetLevelStates(sActiveMission);
-					for (int i=0; i<sAchievIds.Length; i++){
+					bLevelStates = GameManager.Instance.GetLevelStates(sActiveMission);
+					for (int i=0; i<bLevelStates.Length; i++){
 						if (i==0) {
-							onscreenMessage = "Level: [" + i + "]" + sAchievIds[i];
+							onscreenMessage = "Level: [" + i + "]" + bLevelStates[i];
 						}
 						else {
-							onscreenMessage = onscreenMessage + "|[" + i + "]" + sAchievIds[i];
+							onscreenMessage = onscreenMessage + "|[" + i + "]" + bLevelStates[i];
 						}
 					}
 					} 
@@ -195,13 +195,13 @@ public class TestGooglePlayScript : MonoBehaviour {
 		#endregion
 		
 		ActualDesignRow = 3;
-		nDummy = DesignRowHigh*(ActualDesignRow-1);
+		nRowY = DesignRowHigh*(ActualDesignRow-1);
 		
-		var rect1 = new Rect(nXpos, nDummy, nWidthY, nWidthY);
-		var rect2 = new Rect(nWidthX, nDummy, nWidthY, nWidthY);
-		var rect3 = new Rect(2 * nWidthX, nDummy, nWidthY, nWidthY);
-		var rect4 = new Rect(3 * nWidthX, nDummy, nWidthY, nWidthY);
-		var rect5 = new Rect(4 * nWidthX, nDummy, nWidthY, nWidthY);
+		var rect1 = new Rect(nXpos, nRowY, nWidthY, nWidthY);
+		var rect2 = new Rect(nWidthX, nRowY, nWidthY, nWidthY);
+		var rect3 = new Rect(2 * nWidthX, nRowY, nWidthY, nWidthY);
+		var rect4 = new Rect(3 * nWidthX, nRowY, nWidthY, nWidthY);
+		var rect5 = new Rect(4 * nWidthX, nRowY, nWidthY, nWidthY);
 		
 		// Current step
 		if (GUI.Button(rect1, "CurStep")) {
@@ -257,13 +257,13 @@ public class TestGooglePlayScript : MonoBehaviour {
 		sLevel = GUI.TextField(rect5, sLevel, 2);
 
 		ActualDesignRow = 4;
-		nDummy = DesignRowHigh*(ActualDesignRow-1);
+		nRowY = DesignRowHigh*(ActualDesignRow-1);
 		
-		var rect6 = new Rect(nXpos, nDummy, nWidthY, DesignRowHigh);
-		var rect7 = new Rect(nWidthX, nDummy, nWidthY, DesignRowHigh);
-		var rect8 = new Rect(2 * nWidthX, nDummy, nWidthY, DesignRowHigh);
-		var rect9 = new Rect(3 * nWidthX, nDummy, nWidthY, DesignRowHigh);
-		var rect10 = new Rect(4 * nWidthX, nDummy, nWidthY, DesignRowHigh);
+		var rect6 = new Rect(nXpos, nRowY, nWidthY, DesignRowHigh);
+		var rect7 = new Rect(nWidthX, nRowY, nWidthY, DesignRowHigh);
+		var rect8 = new Rect(2 * nWidthX, nRowY, nWidthY, DesignRowHigh);
+		var rect9 = new Rect(3 * nWidthX, nRowY, nWidthY, DesignRowHigh);
+		var rect10 = new Rect(4 * nWidthX, nRowY, nWidthY, DesignRowHigh);
 		
 		// Post
 		if(GUI.Button(rect6, "PostScore")) {
@@ -323,12 +323,12 @@ public class TestGooglePlayScript : MonoBehaviour {
 		}
 
 		ActualDesignRow = 5;
-		nDummy = DesignRowHigh*(ActualDesignRow-1);
+		nRowY = DesignRowHigh*(ActualDesignRow-1);
 		
-		var rect11 = new Rect(nXpos, nDummy, nWidthY, DesignRowHigh);
-		var rect12 = new Rect(nWidthX, nDummy, nWidthY, DesignRowHigh);
-		var rect13 = new Rect(2 * nWidthX, nDummy, nWidthY, DesignRowHigh);
-		var rect14 = new Rect(3 * nWidthX, nDummy, nWidthY, DesignRowHigh);
+		var rect11 = new Rect(nXpos, nRowY, nWidthY, DesignRowHigh);
+		var rect12 = new Rect(nWidthX, nRowY, nWidthY, DesignRowHigh);
+		var rect13 = new Rect(2 * nWidthX, nRowY, nWidthY, DesignRowHigh);
+		var rect14 = new Rect(3 * nWidthX, nRowY, nWidthY, DesignRowHigh);
 
 		if(GUI.Button(rect11, "PrefStr")) {
 			 onscreenMessage = localProgressDisc.ToString();
@@ -362,11 +362,11 @@ public class TestGooglePlayScript : MonoBehaviour {
 		}
 		
 		ActualDesignRow = 6;
-		nDummy = DesignRowHigh*(ActualDesignRow-1);
+		nRowY = DesignRowHigh*(ActualDesignRow-1);
 		
-		var rect15 = new Rect(nXpos, nDummy, nWidthY, DesignRowHigh);
-		var rect16 = new Rect(nWidthX, nDummy, nWidthY, DesignRowHigh);
-		var rect17 = new Rect(2 * nWidthX, nDummy, 2*nWidthY, DesignRowHigh);
+		var rect15 = new Rect(nXpos, nRowY, nWidthY, DesignRowHigh);
+		var rect16 = new Rect(nWidthX, nRowY, nWidthY, DesignRowHigh);
+		var rect17 = new Rect(2 * nWidthX, nRowY, 2*nWidthY, DesignRowHigh);
 		
 		if(GUI.Button(rect15, "User")) {
 			onscreenMessage = Social.localUser.userName;
@@ -383,30 +383,30 @@ public class TestGooglePlayScript : MonoBehaviour {
 		
 		// +++++++++++++++++++++++++++++ Status line upper
 		ActualDesignRow = 7;
-		nDummy = DesignRowHigh*(ActualDesignRow-1);
+		nRowY = DesignRowHigh*(ActualDesignRow-1);
 		GUI.skin.label.fontSize = GameConsts.GUISize.TextSize_small;
 		
-		var rect18 = new Rect(nXpos, nDummy, nWidthX, DesignRowHigh);
+		var rect18 = new Rect(nXpos, nRowY, nWidthX, DesignRowHigh);
 		GUI.Label(rect18,sActiveMission);
 		
 		// +++++++++++++++++++++++++++++ Status line middle
 		ActualDesignRow = 8;
-		nDummy = DesignRowHigh*(ActualDesignRow-1);
+		nRowY = DesignRowHigh*(ActualDesignRow-1);
 		GUI.skin.label.fontSize = GameConsts.GUISize.TextSize_normal;
 		
-		var rect21 = new Rect(0, nDummy, Screen.width, DesignRowHigh);
+		var rect21 = new Rect(0, nRowY, Screen.width, DesignRowHigh);
 		GUI.Label(rect21,onscreenMessage);
 		
 		// +++++++++++++++++++++++++++++ Status line lowest
-		nDummy = Screen.height - nWidthX;
+		nRowY = Screen.height - nWidthX;
 		
 		// The bottom row sits one column width above the screen edge; with nXpos at 0 the x
 		// offsets are plain multiples of nWidthX.
-		var rect22 = new Rect(nXpos, nDummy, nWidthX, DesignRowHigh);
-		var rect23 = new Rect(nWidthX + 2 * nXpos , nDummy, nWidthX, DesignRowHigh);
-		var rect24 = new Rect(2 * nWidthX + 3 * nXpos, nDummy, nWidthX, DesignRowHigh);
-		var rect25 = new Rect(3 * nWidthX + 4 * nXpos, nDummy, nWidthX, DesignRowHigh);
-		var rect26 = new Rect(4 * nWidthX + 5 * nXpos, nDummy, nWidthX, DesignRowHigh);
+		var rect22 = new Rect(nXpos, nRowY, nWidthX, DesignRowHigh);
+		var rect23 = new Rect(nWidthX + 2 * nXpos , nRowY, nWidthX, DesignRowHigh);
+		var rect24 = new Rect(2 * nWidthX + 3 * nXpos, nRowY, nWidthX, DesignRowHigh);
+		var rect25 = new Rect(3 * nWidthX + 4 * nXpos, nRowY, nWidthX, DesignRowHigh);
+		var rect26 = new Rect(4 * nWidthX + 5 * nXpos, nRowY, nWidthX, DesignRowHigh);
 		
 		// Leaderboard
 		if(GUI.Button(rect22, LeaderboardImage )) {

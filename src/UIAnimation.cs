@@ -6,7 +6,7 @@ public class UIAnimation : MonoBehaviour {
 
 	private float AlphaValue;
 
-	private SpriteRenderer TextSpRe;
+	private SpriteRenderer TextSpriteRenderer;
 
 	private Vector3 scorePos;
 	private Vector3 scoreScale;
@@ -14,7 +14,7 @@ public class UIAnimation : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		TextSpRe = GetComponent<SpriteRenderer>();
+		TextSpriteRenderer = GetComponent<SpriteRenderer>();
 		AlphaValue = 1.0f;
 
 		scorePos = transform.position;
@@ -30,7 +30,7 @@ public class UIAnimation : MonoBehaviour {
 		case "FadeDown":
 
 			// The colour is forced to white each frame, overriding any tint set on the sprite.
-			TextSpRe.color = new Color{r=1, g=1 ,b =1, a=AlphaValue};
+			TextSpriteRenderer.color = new Color{r=1, g=1 ,b =1, a=AlphaValue};
 			// Alpha drops 0.01 per frame, so the label lives about 100 frames whatever the frame
 			// rate; at 60 fps that is about 1.7 seconds.
 			AlphaValue = AlphaValue - 0.01f;
@@ -57,7 +57,7 @@ public class UIAnimation : MonoBehaviour {
 		case "FadeUp":
 		default:
 	
-			TextSpRe.color = new Color{r=1, g=1 ,b =1, a=AlphaValue};
+			TextSpriteRenderer.color = new Color{r=1, g=1 ,b =1, a=AlphaValue};
 			AlphaValue = AlphaValue - 0.01f;
 			
 			scorePos.y = scorePos.y + 0.025f;
