@@ -78,7 +78,7 @@ public class AboutScript : MonoBehaviour
 		
 		ActualDesignRow = 5;
 		Rect rectlab3 = new Rect(0,DesignRowHigh * (ActualDesignRow - 1),Screen.width,DesignRowHigh / 2);
-		GUI.Label(rectlab3,TextLanguageScript.Instance.GetText("25") + ": 2.12");
+		GUI.Label(rectlab3,TextLanguageScript.Instance.GetText("25") + ": " + GameConsts.BundleVersion);
 		
 		ActualDesignRow = 6;
 		

@@ -149,7 +149,7 @@ public class FinishLevelScript : MonoBehaviour {
 			if( Social.localUser.authenticated ) {
 				
 				// No next-level button past level 24.
-				if( GameManager.Instance.Level < 24 ) {
+				if( GameManager.Instance.Level < GameConsts.Progression.LevelCount ) {
 				
 					GUI.Box( LevelRect, ButtonBackBlackTexture );
 					if( GUI.Button( LevelRect, TextLanguageScript.Instance.GetText("7") ) ) {
@@ -164,7 +164,7 @@ public class FinishLevelScript : MonoBehaviour {
 				}
 			} else {
 
-				if( GameManager.Instance.Level < 24 ) {
+				if( GameManager.Instance.Level < GameConsts.Progression.LevelCount ) {
 				
 					GUI.Box( LevelRect, ButtonBackBlackTexture );
 					if( GUI.Button( LevelRect, TextLanguageScript.Instance.GetText("7") ) ) {

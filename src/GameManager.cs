@@ -33,7 +33,7 @@ public class GameManager {
 	int mLevel = 0;
 	int nSelectedMission = 1;
 	GameProgress mGameProgress;
-	readonly int MaxMissions = 6;
+	readonly int MaxMissions = GameConsts.Progression.MaxMission;
 
 	// Google Play Services related stuff:
 	bool mAuthenticating = false;
@@ -200,7 +200,7 @@ public class GameManager {
 		string sAllData = string.Empty ;
 
 		int i;
-		int nAllLevelMax = 24;
+		int nAllLevelMax = GameConsts.Progression.LevelCount;
 		//4 steps * 6 achievements
 
 		int nLevelInMission = 0;
@@ -218,10 +218,10 @@ public class GameManager {
 				// keeping mind: 1-25-50-75-100
 				for (i = 1; i <= nAllLevelMax; i++) {
 					// calculate in every loop here we are
-					if(i < 4) {
+					if(i < GameConsts.Progression.MaxLevel) {
 						nLevelInMission = i;
 					}else{
-						nLevelInMission = i % 4;
+						nLevelInMission = i % GameConsts.Progression.MaxLevel;
 					}
 					
 					ach = pgpPlatform.GetAchievement(GetAchievementIdByNumber(LevelProgress.GetAchievementNumberForLevel(i)));
@@ -294,7 +294,7 @@ public class GameManager {
 		string sAllData = string.Empty ;
 		
 		int i;
-		int nAllLevelMax = 24;
+		int nAllLevelMax = GameConsts.Progression.LevelCount;
 		//4 steps * 6 achievements
 		
 		Achievement ach;
@@ -371,16 +371,16 @@ public class GameManager {
 
 		// Walks the levels in order and stops at the first one not below the local next level.
 		// Only levels reached locally are pushed to the service.
-		for(i=0;i<24;i++){
+		for(i=0;i<GameConsts.Progression.LevelCount;i++){
   			int nAchStepCount = GetAchievementCurrentStep(GetAchievementIdByNumber(LevelProgress.GetAchievementNumberForLevel(i+1)));
 			if (i + 1 < mGameProgress.GetNextLevel()) {
 				// it is Achievement => Complete
 				if(i+1>=21 && i+1<=24){
-					if(i % 4 + 1 > nAchStepCount){
+					if(i % GameConsts.Progression.MaxLevel + 1 > nAchStepCount){
 						Instance.ReportProgress(i+1);
 					}
 				}else{
-					if((i % 4 + 1) * 25 > nAchStepCount){
+					if((i % GameConsts.Progression.MaxLevel + 1) * 25 > nAchStepCount){
 						Instance.ReportProgress(i+1);
 					}
 				}
@@ -461,11 +461,11 @@ public class GameManager {
 	public bool[] GetAchievementStates() {
 		bool bAchiv = true;
 		int nStepLevel = 1;
-		bool[] bAchievementStates = new bool[6];
+		bool[] bAchievementStates = new bool[MaxMissions];
 		
-		for (int i = 1; i <= 6; i++) {
+		for (int i = 1; i <= MaxMissions; i++) {
 			bAchiv = true;
-			for (int j = 1; j <= 4; j++) { 
+			for (int j = 1; j <= GameConsts.Progression.MaxLevel; j++) { 
 				if (mGameProgress.GetLevelState(nStepLevel) == 0) {
 					bAchiv = false;
 				}
@@ -481,12 +481,12 @@ public class GameManager {
 	
 	public bool[] GetLevelStates(string arch) {
 		
-		bool[] bLevelStates = new bool[4];
+		bool[] bLevelStates = new bool[GameConsts.Progression.MaxLevel];
 
 		int nAchievement = GetAchievementNumber(arch);	//1..6
 		// For example, "Dark" gives 3, so levels 9 to 12. An unknown name gives 0, so the range
 		// starts at -3.
-		int nStepLevel = (nAchievement - 1) * 4 + 1;
+		int nStepLevel = (nAchievement - 1) * GameConsts.Progression.MaxLevel + 1;
 		int j = 0;
 
 		for (int i = nStepLevel; j < bLevelStates.Length; i++) { 
@@ -765,22 +765,22 @@ public class GameManager {
 		
 		switch(nName) {
 			case 1:
-				nRet = 40;
+				nRet = GameConsts.Achievements.BASE_TOTAL_STEPS;
 				break;
 			case 2:
-				nRet = 40;
+				nRet = GameConsts.Achievements.FOG_TOTAL_STEPS;
 				break;
 			case 3:
-				nRet = 40;
+				nRet = GameConsts.Achievements.DARK_TOTAL_STEPS;
 				break;
 			case 4:
-				nRet = 40;
+				nRet = GameConsts.Achievements.METEORITE_TOTAL_STEPS;
 				break;
 			case 5:
-				nRet = 40;
+				nRet = GameConsts.Achievements.CAMOUFLAGE_TOTAL_STEPS;
 				break;
 			case 6:
-				nRet = 40;
+				nRet = GameConsts.Achievements.INVASION_TOTAL_STEPS;
 				break;
 		default:
 				nRet = 0;

@@ -54,7 +54,7 @@ public class MenuScript : MonoBehaviour {
 
 	int nActiveMission = -1;
 
-	int MaxMissions = 6;
+	int MaxMissions = GameConsts.Progression.MaxMission;
 
 	int nButtonPerLine = 3;
 	int nButtonCount = 6;

@@ -200,7 +200,7 @@ public class PlayerScript : MonoBehaviour
 		if (collision.gameObject.tag == "PlayerRocketPresent")				// hit by a rocket weapon collectable present
 		{
 			SoundEffectsHelper.Instance.MakeButtonPushSound ();
-			weapon.DecreaseShots(50);
+			weapon.DecreaseShots(GameConsts.PresentShots);
 			if (fiftyShotsUI != null)
 			{
 				Vector3 pos = collision.transform.position;

@@ -365,7 +365,7 @@ public class ReadLevelScript                                        // Read a le
 							else
 							{
 								// A y of 99 marks a line that gave no y-position.
-								Info.SetYPos(99f);										// set default y-pos to spawn
+								Info.SetYPos(GameConsts.UndefPosition);										// set default y-pos to spawn
 							}
 							if (asLineparams.Length >= 6)
 							{
@@ -373,7 +373,7 @@ public class ReadLevelScript                                        // Read a le
 							}
 							else
 							{
-								Info.SetDirectionX("-");								// set default direction
+								Info.SetDirectionX(GameConsts.UndefDirectionX);								// set default direction
 							}
 							PaLineInfos[nRow] = Info;
 						}

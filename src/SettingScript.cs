@@ -36,7 +36,7 @@ public class SettingScript : MonoBehaviour {
 
 	private int nCountLevel = 1;
 		
-	private int MaxMissions = 6;
+	private int MaxMissions = GameConsts.Progression.MaxMission;
 	
 	private const int DesignRows = 8;
 	private int DesignRowHigh;

@@ -678,21 +678,21 @@ public class SpawnerScript : MonoBehaviour
                         // object at 5.
                         pos.x = LevelData[i].GetXPos()/2;
                         // A Y of 99 keeps the spawner's own y instead of a value from the file.
-                        if (LevelData[i].GetYPos()!=99)
+                        if (LevelData[i].GetYPos() != GameConsts.UndefPosition)
                         {
                             pos.y = LevelData[i].GetYPos()/2;
                         }
                         // "-" means no offset; "L" shifts 12 units left and any other value shifts
                         // 12 units right.
-                        if (LevelData[i].GetDirectionX()!="-")
+                        if (LevelData[i].GetDirectionX() != GameConsts.UndefDirectionX)
                         {
                             if (LevelData[i].GetDirectionX()=="L")
                             {
-                                pos.x = pos.x - 12.0f;
+                                pos.x = pos.x - GameConsts.XPosCorrectionHorizontalMove;
                             }
                             else
                             {
-                                pos.x = pos.x + 12.0f;
+                                pos.x = pos.x + GameConsts.XPosCorrectionHorizontalMove;
                             }
                         }
                         sCurveType = LevelData[i].GetCurveType();

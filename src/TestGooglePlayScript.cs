@@ -28,7 +28,7 @@ public class TestGooglePlayScript : MonoBehaviour {
 	private int DesignRowHigh;
 	private int ActualDesignRow;
 	private Vector2 scrollViewVector = Vector2.zero;
-	private int MaxMissions = 6;
+	private int MaxMissions = GameConsts.Progression.MaxMission;
 	private int nLevel =1;
 	private string sLevel ="1";
 	#endregion
@@ -155,7 +155,7 @@ public class TestGooglePlayScript : MonoBehaviour {
 		int nSpan = 5;
 		// With nXpos at 0 this is Screen.width/5, e.g. 1080 px gives cells of 216 px.
 		int nCellsize = (Screen.width - nXpos *(nSpan + 1))/nSpan ;
-		int nEnde = 6;
+		int nEnde = MaxMissions;
 		// The integer division 6/5 gives 1, so comparing with the float 1.2 rounds the row count
 		// up to 2.
 		float fBerechnung = (1.0f * nEnde)/nSpan; 
@@ -340,7 +340,7 @@ public class TestGooglePlayScript : MonoBehaviour {
 		if(GUI.Button(rect13, "Merge")) {
 			// Levels are numbered 1 to 24; each service level is merged with the disk level of the
 			// same number, and M or E marks the result.
-			int nSTufen = 24;
+			int nSTufen = GameConsts.Progression.LevelCount;
 			onscreenMessage = "";
 			for (int i = 1; i <= nSTufen; i++) {
 				if (localProgressPlay.GetLevelProgress(i).MergeWith(localProgressDisc.GetLevelProgress(i))) {
