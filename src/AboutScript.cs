@@ -35,7 +35,6 @@ public class AboutScript : MonoBehaviour
 		bLevelStart	= false;
 		
 		mGameObjectConfig = new GameObjectConfig();
-		mGameObjectData = new GameObjectData[mGameObjectConfig.GameObjectCount];
 		mGameObjectData = mGameObjectConfig.GetAllGameObjectConfigs();
 	}
 	

@@ -71,8 +71,6 @@ public class GameBoardScript : MonoBehaviour {
 		ButtonBackBlackTexture = (Texture2D)Resources.Load("button_back_black");
 
 		mGameObjectConfig = new GameObjectConfig();
-		mGameObjectData = new GameObjectData[mGameObjectConfig.GameObjectCount];	
-		// This replaces the array allocated on the line above.
 		mGameObjectData = mGameObjectConfig.GetAllGameObjectConfigs();
 	}
 	
@@ -88,34 +86,17 @@ public class GameBoardScript : MonoBehaviour {
 		int oldButtonFontSize = GUI.skin.button.fontSize;
 		Color oldColor = GUI.contentColor;
 		
-		string StringInput = string.Empty;
-		string StringInput2 = string.Empty;
 		int nI = 0;
-		int nJ = 0;
-		int nIndex = -1;
 		int nRows = 10;
 			
 		int nWidth = 0;
 		int nX_offset = 0;
-		int nDesignCols = 7;
-		int nXBorder = 0;
-		int nYBorder = 0;
 
 			nX_offset = 5;
 			
 			// Ten columns with a 5 pixel gap each: on a 1000 pixel wide screen each cell is 95
 			// pixels, and cells are square.
 			nWidth = (Screen.width - nX_offset * nRows) / nRows;
-			// nXBorder and nYBorder are computed but not used further in this method.
-			if( Screen.width / nDesignCols > DesignRowHigh ) {
-
-				nXBorder = DesignRowHigh;
-				nYBorder = (Screen.width - (DesignRowHigh * nDesignCols)) / nDesignCols -1;
-			} else {
-				
-				nXBorder = Screen.width / nDesignCols;
-				nYBorder = 0;
-			}
 			
 			//---------------------------------------------------------------------------------
 			//---------------------------------------------------------------------------------

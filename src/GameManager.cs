@@ -105,16 +105,13 @@ public class GameManager {
 	// true if both succeeded.
 	public bool ReportProgress(int level) {
 		bool bReported = false;
-		if(true) {
-			bReported = true;
-			// update our local perception of progress
-		    bReported = mGameProgress.UnlockLevelState(level);
-            
-		    if (bReported)
-		    {
-		    	bReported = IncrementAchievement(GetAchievementIdByNumber(LevelProgress.GetAchievementNumberForLevel(level)));
-		       mGameProgress.SaveToDisk(Social.localUser.userName);
-		    }
+		// update our local perception of progress
+		bReported = mGameProgress.UnlockLevelState(level);
+
+		if (bReported)
+		{
+			bReported = IncrementAchievement(GetAchievementIdByNumber(LevelProgress.GetAchievementNumberForLevel(level)));
+			mGameProgress.SaveToDisk(Social.localUser.userName);
 		}
 		
 		return bReported;

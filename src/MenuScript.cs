@@ -76,28 +76,28 @@ public class MenuScript : MonoBehaviour {
 		DesignRowHigh = (Screen.height) / DesignRows;
 		ActualDesignRow = 0;
 
-		BaseLevelTexture = (Texture2D)Resources.Load(("Textures/Missions/SpaceshipOne_Mission_Base"));
-		FogLevelTexture = (Texture2D)Resources.Load(("Textures/Missions/SpaceshipOne_Mission_Fog"));
-		DarkLevelTexture = (Texture2D)Resources.Load(("Textures/Missions/SpaceshipOne_Mission_Dark"));
-		MeteoriteLevelTexture = (Texture2D)Resources.Load(("Textures/Missions/SpaceshipOne_Mission_Meteorite"));
-		CamouflageLevelTexture = (Texture2D)Resources.Load(("Textures/Missions/SpaceshipOne_Mission_Camouflage"));
-		InvasionLevelTexture = (Texture2D)Resources.Load(("Textures/Missions/SpaceshipOne_Mission_Invasion"));
+		BaseLevelTexture = (Texture2D)Resources.Load("Textures/Missions/SpaceshipOne_Mission_Base");
+		FogLevelTexture = (Texture2D)Resources.Load("Textures/Missions/SpaceshipOne_Mission_Fog");
+		DarkLevelTexture = (Texture2D)Resources.Load("Textures/Missions/SpaceshipOne_Mission_Dark");
+		MeteoriteLevelTexture = (Texture2D)Resources.Load("Textures/Missions/SpaceshipOne_Mission_Meteorite");
+		CamouflageLevelTexture = (Texture2D)Resources.Load("Textures/Missions/SpaceshipOne_Mission_Camouflage");
+		InvasionLevelTexture = (Texture2D)Resources.Load("Textures/Missions/SpaceshipOne_Mission_Invasion");
 
-		BaseLevelLockTexture = (Texture2D)Resources.Load(("Textures/Missions/SpaceshipOne_Mission_Base_Lock"));
-		FogLevelLockTexture = (Texture2D)Resources.Load(("Textures/Missions/SpaceshipOne_Mission_Fog_Lock"));
-		DarkLevelLockTexture = (Texture2D)Resources.Load(("Textures/Missions/SpaceshipOne_Mission_Dark_Lock"));
-		MeteoriteLevelLockTexture = (Texture2D)Resources.Load(("Textures/Missions/SpaceshipOne_Mission_Meteorite_Lock"));
-		CamouflageLevelLockTexture = (Texture2D)Resources.Load(("Textures/Missions/SpaceshipOne_Mission_Camouflage_Lock"));
-		InvasionLevelLockTexture = (Texture2D)Resources.Load(("Textures/Missions/SpaceshipOne_Mission_Invasion_Lock"));
+		BaseLevelLockTexture = (Texture2D)Resources.Load("Textures/Missions/SpaceshipOne_Mission_Base_Lock");
+		FogLevelLockTexture = (Texture2D)Resources.Load("Textures/Missions/SpaceshipOne_Mission_Fog_Lock");
+		DarkLevelLockTexture = (Texture2D)Resources.Load("Textures/Missions/SpaceshipOne_Mission_Dark_Lock");
+		MeteoriteLevelLockTexture = (Texture2D)Resources.Load("Textures/Missions/SpaceshipOne_Mission_Meteorite_Lock");
+		CamouflageLevelLockTexture = (Texture2D)Resources.Load("Textures/Missions/SpaceshipOne_Mission_Camouflage_Lock");
+		InvasionLevelLockTexture = (Texture2D)Resources.Load("Textures/Missions/SpaceshipOne_Mission_Invasion_Lock");
 
-		BaseLevelLockedTexture = (Texture2D)Resources.Load(("SpaceshipOne_Mission_1_Lock"));
+		BaseLevelLockedTexture = (Texture2D)Resources.Load("SpaceshipOne_Mission_1_Lock");
 
-		GooglePlayServiceOnlineTexture = (Texture2D)Resources.Load(("GooglePlayServiceOnline"));
-		GooglePlayServiceOfflineTexture = (Texture2D)Resources.Load(("GooglePlayServiceOffline"));
-		GooglePlayServiceLoginActiveTexture = (Texture2D)Resources.Load(("button_round_active_green"));
-		GooglePlayServiceLogoutActiveTexture = (Texture2D)Resources.Load(("button_round_active_red"));
-		GooglePlayServiceLoginInactiveTexture = (Texture2D)Resources.Load(("button_round_inactive_green"));
-		GooglePlayServiceLogoutInactiveTexture = (Texture2D)Resources.Load(("button_round_inactive_red"));
+		GooglePlayServiceOnlineTexture = (Texture2D)Resources.Load("GooglePlayServiceOnline");
+		GooglePlayServiceOfflineTexture = (Texture2D)Resources.Load("GooglePlayServiceOffline");
+		GooglePlayServiceLoginActiveTexture = (Texture2D)Resources.Load("button_round_active_green");
+		GooglePlayServiceLogoutActiveTexture = (Texture2D)Resources.Load("button_round_active_red");
+		GooglePlayServiceLoginInactiveTexture = (Texture2D)Resources.Load("button_round_inactive_green");
+		GooglePlayServiceLogoutInactiveTexture = (Texture2D)Resources.Load("button_round_inactive_red");
 
 
 		// recommended for debugging:
@@ -111,7 +111,6 @@ public class MenuScript : MonoBehaviour {
 			GameManager.Instance.Authenticate();
 		} 
 
-		nAchievStates = new bool[MaxMissions];
 		nAchievStates = GameManager.Instance.GetAchievementStates();
 
 		// Walking from the last mission down means each check reads its predecessor before the
@@ -159,8 +158,6 @@ public class MenuScript : MonoBehaviour {
 
 		// Each grid cell is a third of the screen width, e.g. 1080 px wide gives 360 px cells, so
 		// three mission tiles fill one row.
-		buttonWidthGrid = (Screen.width / nButtonPerLine);
-
 		buttonWidthGrid = (Screen.width / nButtonPerLine);
 
 

@@ -23,7 +23,7 @@ public class MissionScript : MonoBehaviour {
 		nActiveMission = GameManager.Instance.SelectedMission;
 		nCountLevel = GameManager.Instance.GetLevelCountByNumber(nActiveMission);
 
-		ButtonBackBlackTexture = (Texture2D)Resources.Load(("button_back_black"));
+		ButtonBackBlackTexture = (Texture2D)Resources.Load("button_back_black");
 
 		// sized as FinishLevelScript's window: a tenth of the screen free on every side
 		WindowLevelYOffset = Screen.height / 10;

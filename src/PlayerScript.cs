@@ -349,8 +349,7 @@ public class PlayerScript : MonoBehaviour
 			// finish level animation
 			bFinishLevelActive = true;
 			transform.parent.gameObject.AddComponent<FinishLevelScript>();
-			GameObject gObject = transform.parent.gameObject;
-			FinishLevelScript finishLevelScript = gObject.GetComponent<FinishLevelScript>();
+			FinishLevelScript finishLevelScript = transform.parent.gameObject.GetComponent<FinishLevelScript>();
 			if (finishLevelScript != null)
 			{
 				finishLevelScript.jalleroSkin = jalleroSkin;
@@ -465,8 +464,7 @@ public class PlayerScript : MonoBehaviour
 	void OnDestroy()																// we trigger game over here
 	{
 		transform.parent.gameObject.AddComponent<GameOverScript>();
-		GameObject gObject = transform.parent.gameObject;
-		GameOverScript gameOverScript = gObject.GetComponent<GameOverScript>();
+		GameOverScript gameOverScript = transform.parent.gameObject.GetComponent<GameOverScript>();
 		if (gameOverScript != null)
 		{
 			gameOverScript.jalleroSkin = jalleroSkin;

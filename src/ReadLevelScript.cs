@@ -160,7 +160,6 @@ public class ReadLevelScript                                        // Read a le
 		LineInfoBlock[] aLevelInfoBlocks = null;
 		string sBlockFilename = string.Empty;
 		bool bSuccess = false;
-		int nLoop = 0;
 		float fXPos = 0f;
 
 		try

@@ -24,7 +24,7 @@ public class ScoreScript : MonoBehaviour
 		// Integer division: a 1080-pixel height gives 90-pixel rows, and any remainder pixels are
 		// dropped.
 		DesignRowHigh = Screen.height / DesignRows;
-		DesignColumnWidth = Screen.width / ScoreScript.DesignColumns;
+		DesignColumnWidth = Screen.width / DesignColumns;
 		ActualDesignRow = 0;
 		ActualDesignColumn = 0;
 	}

@@ -161,20 +161,13 @@ public class SettingScript : MonoBehaviour {
 		Rect UpperRow = new Rect(0, DesignRowHigh * (ActualDesignRow-1), Screen.width, DesignRowHigh);	
 		GUI.Label(UpperRow, TitleImage);
 		
-		Vector2 pos1,pos2;
-		pos1.x = 10;
-		pos1.y = DesignRowHigh * (ActualDesignRow-1) - 20;
-		
-		pos2.x = Screen.width - 10;
-		pos2.y = DesignRowHigh * (ActualDesignRow-1) - 20;
-		
-	
+
 		ActualDesignRow = 2;
 		
-		GUI.skin.label.fontSize = (int)GameConsts.GUISize.TextSize_small;
+		GUI.skin.label.fontSize = GameConsts.GUISize.TextSize_small;
 		// Description labels fill only the lower half of their row.
 		Rect Desc1 = new Rect(10, DesignRowHigh * (ActualDesignRow-1)+DesignRowHigh/2, Screen.width-20, DesignRowHigh/2);
-		GUI.DrawTexture(Desc1,(Texture) LabelBack);
+		GUI.DrawTexture(Desc1,LabelBack);
 		GUI.Label(Desc1, TextLanguageScript.Instance.GetText("10"));	
 		
 		ActualDesignRow = 3;
@@ -203,10 +196,10 @@ public class SettingScript : MonoBehaviour {
 		
 		ActualDesignRow = 4;
 		
-		GUI.skin.label.fontSize = (int)GameConsts.GUISize.TextSize_small;
+		GUI.skin.label.fontSize = GameConsts.GUISize.TextSize_small;
 		Rect Desc2 = new Rect(10, DesignRowHigh * (ActualDesignRow-1)+DesignRowHigh/2, Screen.width-20, DesignRowHigh/2 );
 		
-		GUI.DrawTexture(Desc2,(Texture) LabelBack);
+		GUI.DrawTexture(Desc2,LabelBack);
 		GUI.Label(Desc2, TextLanguageScript.Instance.GetText("14"));
 
 		ActualDesignRow = 5;
@@ -227,9 +220,9 @@ public class SettingScript : MonoBehaviour {
 		
 		ActualDesignRow = 6;
 		
-		GUI.skin.label.fontSize = (int)GameConsts.GUISize.TextSize_small;
+		GUI.skin.label.fontSize = GameConsts.GUISize.TextSize_small;
 		Rect Desc3 = new Rect(10, DesignRowHigh * (ActualDesignRow-1)+DesignRowHigh/2, Screen.width-20, DesignRowHigh/2);
-		GUI.DrawTexture(Desc3,(Texture) LabelBack);
+		GUI.DrawTexture(Desc3,LabelBack);
 		GUI.Label(Desc3, TextLanguageScript.Instance.GetText("27"));	
 		
 		ActualDesignRow = 7;

@@ -82,7 +82,6 @@ public class SpawnerScript : MonoBehaviour
         mLocalGameObjectData = null;
 
         mGameObjectConfig = new GameObjectConfig();
-        mGameObjectData = new GameObjectData[mGameObjectConfig.GameObjectCount];
         mGameObjectData = mGameObjectConfig.GetAllGameObjectConfigs();
         #endregion
         #region Background Config

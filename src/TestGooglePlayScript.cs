@@ -35,8 +35,6 @@ public class TestGooglePlayScript : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		localProgressPlay  = new GameProgress();
-		localProgressDisc  = new GameProgress();
 		// Disk progress is the one save file; the service copy is read separately so the two can
 		// be compared and merged later.
 		localProgressDisc  = GameProgress.LoadFromDisk(Social.localUser.userName);
@@ -62,7 +60,6 @@ public class TestGooglePlayScript : MonoBehaviour {
 	/// </summary>
 	void OnGUI() {
 		int nXpos = 0;
-		int nYpos = 0;
 		int nRowY = 0;
 		int nNumX = 5;
 		// Columns are width/5 but cells are width/6, e.g. 216 and 180 px at 1080, leaving a 36 px
@@ -110,7 +107,6 @@ public class TestGooglePlayScript : MonoBehaviour {
 		GUI.enabled = true;
 		// LevelStates
 		if (GUI.Button(new Rect(2*Screen.width/5, DesignRowHigh*(ActualDesignRow-1), Screen.width/5, Screen.width/5), "L-States")) {
-				bLevelStates = new bool[MaxMissions];
 				try {
 					bLevelStates = GameManager.Instance.GetLevelStates(sActiveMission);
 					for (int i=0; i<bLevelStates.Length; i++){
@@ -129,7 +125,6 @@ public class TestGooglePlayScript : MonoBehaviour {
 		}
 		// MissionStates
 		if (GUI.Button(new Rect(3*Screen.width/5, DesignRowHigh*(ActualDesignRow-1), Screen.width/5, Screen.width/5), "M-States")) {
-				bAchieveState = new bool[MaxMissions];
 				try {
 					bAchieveState = GameManager.Instance.GetAchievementStates();
 					for (int i=0; i<bAchieveState.Length; i++){
@@ -318,7 +313,6 @@ public class TestGooglePlayScript : MonoBehaviour {
 		}
 		// Screen
 		if(GUI.Button(rect10, "Screen")) {
-			float fScale = GameConsts.Resolution.GetResolutionScale();
 			onscreenMessage = Convert.ToString(Screen.height) + "/" + Convert.ToString(Screen.width);
 		}
 
