@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using SystemLanguage = UnityEngine.SystemLanguage;
 
 public class TextLanguageScript: MonoBehaviour 
 {
