@@ -104,9 +104,8 @@ public class GameManager {
 	// unlock the level locally and report it to the service; returns
 	// true if both succeeded.
 	public bool ReportProgress(int level) {
-		bool bReported = false;
 		// update our local perception of progress
-		bReported = mGameProgress.UnlockLevelState(level);
+		bool bReported = mGameProgress.UnlockLevelState(level);
 
 		if (bReported)
 		{

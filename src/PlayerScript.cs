@@ -348,8 +348,7 @@ public class PlayerScript : MonoBehaviour
 		{
 			// finish level animation
 			bFinishLevelActive = true;
-			transform.parent.gameObject.AddComponent<FinishLevelScript>();
-			FinishLevelScript finishLevelScript = transform.parent.gameObject.GetComponent<FinishLevelScript>();
+			FinishLevelScript finishLevelScript = transform.parent.gameObject.AddComponent<FinishLevelScript>();
 			if (finishLevelScript != null)
 			{
 				finishLevelScript.jalleroSkin = jalleroSkin;
@@ -463,8 +462,7 @@ public class PlayerScript : MonoBehaviour
 	/// </summary>
 	void OnDestroy()																// we trigger game over here
 	{
-		transform.parent.gameObject.AddComponent<GameOverScript>();
-		GameOverScript gameOverScript = transform.parent.gameObject.GetComponent<GameOverScript>();
+		GameOverScript gameOverScript = transform.parent.gameObject.AddComponent<GameOverScript>();
 		if (gameOverScript != null)
 		{
 			gameOverScript.jalleroSkin = jalleroSkin;
